@@ -1,0 +1,11 @@
+namespace Dorvenix.DeviceLib
+{
+    /// <summary>
+    /// Families of connected instrument hardware.
+    /// </summary>
+    public enum DeviceFamily
+    {
+        Unknown,
+        FtdiDevice
+    }
+}

@@ -1,0 +1,25 @@
+namespace Dorvenix.FirmwareLib.Generation2.SC1.Basic {
+
+  public class ReadDeviceSettingsCommand : CommandWithEcho {
+
+    internal ReadDeviceSettingsCommand(Connection connection) :
+      base(connection, CommandSignal.ReadDeviceSettings, CommandExecuteType.ExecuteRecord,
+           false, true, 200, 200) { }
+
+    /// <summary>
+    /// The reply to a settings read is parsed as a DeviceSettingsRecord; this command is only meant
+    /// to be run through ExecuteRecord.
+    /// </summary>
+    protected override Record DoGetRecord() {
+      return this.Connection.ReadRecord<DeviceSettingsRecord>();
+    }
+
+    protected override RecordReader DoGetRecordReader() {
+      throw new System.NotImplementedException();
+    }
+
+    protected override void DoGetNoResult() {
+      throw new System.NotImplementedException();
+    }
+  }
+}

@@ -1,0 +1,31 @@
+using System;
+
+namespace Dorvenix.FirmwareLib.Generation2.SC1.Firmware2_2
+{
+    /// <summary>
+    /// Command to read the trackpoints logs from the data logger.
+    /// </summary>
+    public class ReadTrackpointLogsCommand : CommandWithEcho
+    {
+        /// <summary>
+        /// The numbers 200 and 200 are passed to CommandWithEcho as its two timing values.
+        /// </summary>
+        internal ReadTrackpointLogsCommand(Connection connection) : base(connection, 
+            CommandSignal.ReadTrackpointLogs, CommandExecuteType.ExecuteReader, true, false, 200, 200) { }
+
+        protected override void DoGetNoResult()
+        {
+            throw new NotSupportedException();
+        }
+
+        protected override Record DoGetRecord()
+        {
+            throw new NotSupportedException();
+        }
+
+        protected override RecordReader DoGetRecordReader()
+        {
+            return new TrackpointLogReader(Connection);
+        }
+    }
+}
