@@ -14,7 +14,7 @@ namespace Dorvenix.CoreLib
         /// </summary>
         public static XmlDocument Export(string name, Area bounds, List<Trackpoints> competitorTrackpoints, int trackpointFilterFactor, StringCollection markLegends, StringCollection markNames, List<Coordinates> markPositions)
         {
-            GpxWriter writer = new GpxWriter(GpxWriter.GpxVersion.V10, name, Convert.ToDecimal(bounds.SouthWestCorner.Latitude), 
+            GpxWriter writer = new GpxWriter(GpxWriter.GpxVersion.Version1_0, name, Convert.ToDecimal(bounds.SouthWestCorner.Latitude), 
                 Convert.ToDecimal(bounds.SouthWestCorner.Longitude), 
                 Convert.ToDecimal(bounds.NorthEastCorner.Latitude), 
                 Convert.ToDecimal(bounds.NorthEastCorner.Longitude));
@@ -50,7 +50,7 @@ namespace Dorvenix.CoreLib
         /// </summary>
         public static XmlDocument Export(string name, Trackpoints trackpoints)
         {
-            GpxWriter writer = new GpxWriter(GpxWriter.GpxVersion.V10, name,
+            GpxWriter writer = new GpxWriter(GpxWriter.GpxVersion.Version1_0, name,
                 Convert.ToDecimal(trackpoints.Bounds.SouthWestCorner.Latitude), Convert.ToDecimal(trackpoints.Bounds.SouthWestCorner.Longitude),
                 Convert.ToDecimal(trackpoints.Bounds.NorthEastCorner.Latitude), Convert.ToDecimal(trackpoints.Bounds.NorthEastCorner.Longitude));
 

@@ -1,5 +1,6 @@
 using System;
 using Dorvenix.SchemasLib;
+using DorvenixControlCenterFile = Dorvenix.SchemasLib.DorvenixControlCenterFile;
 
 namespace Dorvenix.CoreLib
 {

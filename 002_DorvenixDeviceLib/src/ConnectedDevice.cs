@@ -81,7 +81,7 @@ namespace Dorvenix.DeviceLib
                         // An SC-1 with no reported firmware option is rejected for both SC-1
                         // settings types, not only for a mismatched option.
                         if (DeviceType != DorvenixDeviceType.SC1
-                            || (!FirmwareOption.HasValue || FirmwareOption.Value != FirmwareLib.Generation2.FirmwareOption.FullFirmware))
+                            || (!FirmwareOption.HasValue || FirmwareOption.Value != FirmwareLib.Generation2.FirmwareOption.Full))
                             throw new ArgumentException(
                                 string.Format(
                                     "Device settings of type {0} can only be applied to an SC-1 device type with the full firmware option.",
@@ -90,7 +90,7 @@ namespace Dorvenix.DeviceLib
                     else if (value is BasicDeviceSettings)
                     {
                         if (DeviceType != DorvenixDeviceType.SC1
-                            || (!FirmwareOption.HasValue || FirmwareOption.Value != FirmwareLib.Generation2.FirmwareOption.BasicFirmware))
+                            || (!FirmwareOption.HasValue || FirmwareOption.Value != FirmwareLib.Generation2.FirmwareOption.Basic))
                             throw new ArgumentException(
                                 string.Format(
                                     "Device settings of type {0} can only be applied to an SC-1 device type with the basic firmware option.",
@@ -407,7 +407,7 @@ namespace Dorvenix.DeviceLib
                     sb.Append(" | ");
                 sb.Append("Timer");
             }
-            if ((mode & DeviceMode.Startline) > 0)
+            if ((mode & DeviceMode.StartLine) > 0)
             {
                 if (sb.Length > 0)
                     sb.Append(" | ");
@@ -424,66 +424,63 @@ namespace Dorvenix.DeviceLib
         }
 
         /// <summary>
-        /// Sync is returned by its name; otherwise the set minutes are listed, e.g. Sync1 with
+        /// The set minutes are listed, e.g. Sync1 with
         /// Sync5 gives "sync at 1 | 5 min". If no minute flag is set, the text is "sync at  min".
         /// </summary>
         private string GetStartSequenceString(StartSequence startSequence)
         {
-            if (startSequence == DeviceLib.StartSequence.Sync)
-                return startSequence.ToString();
-
             StringBuilder sb = new StringBuilder();
             StartSequence sequence = startSequence;
 
-            if ((sequence & DeviceLib.StartSequence.Sync1) > 0)
+            if ((sequence & DeviceLib.StartSequence.SyncAtOneMinute) > 0)
             {
                 if (sb.Length > 0)
                     sb.Append(" | ");
                 sb.Append("1");
             }
-            if ((sequence & DeviceLib.StartSequence.Sync2) > 0)
+            if ((sequence & DeviceLib.StartSequence.SyncAtTwoMinutes) > 0)
             {
                 if (sb.Length > 0)
                     sb.Append(" | ");
                 sb.Append("2");
             }
-            if ((sequence & DeviceLib.StartSequence.Sync3) > 0)
+            if ((sequence & DeviceLib.StartSequence.SyncAtThreeMinutes) > 0)
             {
                 if (sb.Length > 0)
                     sb.Append(" | ");
                 sb.Append("3");
             }
-            if ((sequence & DeviceLib.StartSequence.Sync4) > 0)
+            if ((sequence & DeviceLib.StartSequence.SyncAtFourMinutes) > 0)
             {
                 if (sb.Length > 0)
                     sb.Append(" | ");
                 sb.Append("4");
             }
-            if ((sequence & DeviceLib.StartSequence.Sync5) > 0)
+            if ((sequence & DeviceLib.StartSequence.SyncAtFiveMinutes) > 0)
             {
                 if (sb.Length > 0)
                     sb.Append(" | ");
                 sb.Append("5");
             }
-            if ((sequence & DeviceLib.StartSequence.Sync6) > 0)
+            if ((sequence & DeviceLib.StartSequence.SyncAtSixMinutes) > 0)
             {
                 if (sb.Length > 0)
                     sb.Append(" | ");
                 sb.Append("6");
             }
-            if ((sequence & DeviceLib.StartSequence.Sync7) > 0)
+            if ((sequence & DeviceLib.StartSequence.SyncAtSevenMinutes) > 0)
             {
                 if (sb.Length > 0)
                     sb.Append(" | ");
                 sb.Append("7");
             }
-            if ((sequence & DeviceLib.StartSequence.Sync8) > 0)
+            if ((sequence & DeviceLib.StartSequence.SyncAtEightMinutes) > 0)
             {
                 if (sb.Length > 0)
                     sb.Append(" | ");
                 sb.Append("8");
             }
-            if ((sequence & DeviceLib.StartSequence.Sync9) > 0)
+            if ((sequence & DeviceLib.StartSequence.SyncAtNineMinutes) > 0)
             {
                 if (sb.Length > 0)
                     sb.Append(" | ");

@@ -141,12 +141,12 @@ namespace Dorvenix.DeviceLib
 
                     case ConnectedDeviceInitializationSequence.ReadDeviceSettings:
                         // Settings are read for every SpeedPuck, but for an SC1 only on the
-                        // current firmware with the Default or SpeedPuckMaximum option. ProStart
+                        // current firmware with the Full or Basic option. ProStart
                         // never reads them.
                         if ((_deviceToInitialize.DeviceType == DorvenixDeviceType.SC1 &&
                             _deviceToInitialize.FirmwareVersionNo == VersionNo.CurrentSC1FirmwareVersion &&
-                            (_deviceToInitialize.FirmwareOption == FirmwareLib.Generation2.FirmwareOption.Default ||
-                            _deviceToInitialize.FirmwareOption == FirmwareLib.Generation2.FirmwareOption.SpeedPuckMaximum)) ||
+                            (_deviceToInitialize.FirmwareOption == FirmwareLib.Generation2.FirmwareOption.Full ||
+                            _deviceToInitialize.FirmwareOption == FirmwareLib.Generation2.FirmwareOption.Basic)) ||
                             _deviceToInitialize.DeviceType == DorvenixDeviceType.SpeedPuck)
                         {
                             ReadDeviceSettings();
@@ -224,7 +224,7 @@ namespace Dorvenix.DeviceLib
             worker.RunWorkerCompleted += ReadUserInformation_RunWorkerCompleted;
 
             var argument = new CommandExecuteHelperArgument(_deviceToInitialize,
-                CommandType.DeviceReadUserInfo, commandParameters, true);
+                CommandType.ReadUserInformation, commandParameters, true);
             _deviceToInitialize.CurrentAction = ConnectedDeviceAction.ReadingUserInformation;
             worker.RunWorkerAsync(argument);
         }
@@ -331,7 +331,7 @@ namespace Dorvenix.DeviceLib
             worker.RunWorkerCompleted += ReadDeviceSettings_RunWorkerCompleted;
 
             var argument = new CommandExecuteHelperArgument(_deviceToInitialize,
-                CommandType.DeviceReadSC1Settings, commandParameters, true);
+                CommandType.ReadDeviceSettings, commandParameters, true);
             _deviceToInitialize.CurrentAction = ConnectedDeviceAction.ReadingDeviceSettings;
             worker.RunWorkerAsync(argument);
         }

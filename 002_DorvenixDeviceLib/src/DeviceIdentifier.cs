@@ -125,7 +125,7 @@ namespace Dorvenix.DeviceLib
                         boatName = mtt.value;
                         break;
                     
-                    case TagNameType.SailNumber:
+                    case TagNameType.SailNo:
                         sailNo = mtt.value;
                         break;
                 
@@ -291,7 +291,7 @@ namespace Dorvenix.DeviceLib
                 if (!String.IsNullOrEmpty(di.BoatName))
                     dit.MetadataTags.Add(new MetadataTagType {name = TagNameType.BoatName, value = di.BoatName});
                 if (!String.IsNullOrEmpty(di.SailNo))
-                    dit.MetadataTags.Add(new MetadataTagType {name = TagNameType.SailNumber, value = di.SailNo});
+                    dit.MetadataTags.Add(new MetadataTagType {name = TagNameType.SailNo, value = di.SailNo});
 
                 // Written last, after the name tags; the loader reads tags in any order.
                 if (!String.IsNullOrEmpty(di.CaseSerialNo))

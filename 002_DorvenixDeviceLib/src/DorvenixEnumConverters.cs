@@ -164,19 +164,19 @@ namespace Dorvenix.DeviceLib
                     break;
 
                 case DampingOption.TwoSeconds:
-                    result = DampingOptionSetting.TwoSeconds;
+                    result = DampingOptionSetting.TwoSecond;
                     break;
 
                 case DampingOption.FiveSeconds:
-                    result = DampingOptionSetting.FiveSeconds;
+                    result = DampingOptionSetting.FiveSecond;
                     break;
 
                 case  DampingOption.TenSeconds:
-                    result = DampingOptionSetting.TenSeconds;
+                    result = DampingOptionSetting.TenSecond;
                     break;
 
                 case DampingOption.ThirtySeconds:
-                    result = DampingOptionSetting.ThirtySeconds;
+                    result = DampingOptionSetting.ThirtySecond;
                     break;
 
                 case  DampingOption.OneMinute:
@@ -221,7 +221,7 @@ namespace Dorvenix.DeviceLib
             BarGraphOptionSetting result;
             switch (bgo) {
                 case BarGraphOption.DisableBarGraph:
-                    result = BarGraphOptionSetting.DisableBarGraph;
+                    result = BarGraphOptionSetting.BarGraphDisabled;
                     break;
                 case BarGraphOption.DisplayHeaderLifterAngle:
                     result = BarGraphOptionSetting.DisplayHeaderLifterAngle;

@@ -296,7 +296,7 @@ namespace Dorvenix.DeviceLib
 				throw new InvalidOperationException( "Connection must be open to read list of logs from device." );
 
 			var logs = new List<TrackPointLogAndAssociatedRecord>();
-			using ( Command command = conn.GetCommand( CommandType.ReadLogs ) )
+			using ( Command command = conn.GetCommand( CommandType.ReadTrackpointLogs ) )
 			{
 				using ( RecordReader rr = command.ExecuteReader() )
 				{

@@ -73,7 +73,7 @@ namespace Dorvenix.DeviceLib
 
 		private static void DoGetLogs( Connection conn, List<Record> logs )
 		{
-			using ( Command c = conn.GetCommand( CommandType.ReadLogs ) )
+			using ( Command c = conn.GetCommand( CommandType.ReadTrackpointLogs ) )
 			{
 				using ( RecordReader rr = c.ExecuteReader() )
 				{

@@ -157,19 +157,19 @@ namespace Dorvenix.DeviceLib
                     result = DampingOption.OneSecond;
                     break;
 
-                case DampingOptionSetting.TwoSeconds:
+                case DampingOptionSetting.TwoSecond:
                     result = DampingOption.TwoSeconds;
                     break;
 
-                case DampingOptionSetting.FiveSeconds:
+                case DampingOptionSetting.FiveSecond:
                     result = DampingOption.FiveSeconds;
                     break;
 
-                case DampingOptionSetting.TenSeconds:
+                case DampingOptionSetting.TenSecond:
                     result = DampingOption.TenSeconds;
                     break;
 
-                case DampingOptionSetting.ThirtySeconds:
+                case DampingOptionSetting.ThirtySecond:
                     result = DampingOption.ThirtySeconds;
                     break;
 
@@ -218,7 +218,7 @@ namespace Dorvenix.DeviceLib
         {
             BarGraphOption result;
             switch (barGraphOptionSetting) {
-                case BarGraphOptionSetting.DisableBarGraph:
+                case BarGraphOptionSetting.BarGraphDisabled:
                     result = BarGraphOption.DisableBarGraph;
                     break;
                 case BarGraphOptionSetting.DisplayHeaderLifterAngle:

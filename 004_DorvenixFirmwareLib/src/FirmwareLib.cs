@@ -614,7 +614,7 @@ namespace Dorvenix.FirmwareLib {
                 throw new ArgumentException( "Cannot start a command from the command stack if it is not the current command." );
             }
             StopIfNotConnected();
-            Device.SetRts( DeviceHandle, Device.RtsState.On, CycleLength );
+            Device.SetRts( DeviceHandle, Device.RtsState.High, CycleLength );
         }
 
         internal void FinishCommand( Command command ) {
@@ -624,7 +624,7 @@ namespace Dorvenix.FirmwareLib {
             // Purging before RTS goes off drops any leftover bytes, so the next command starts on
             // empty queues.
             Device.PurgeBuffers( DeviceHandle );
-            Device.SetRts( DeviceHandle, Device.RtsState.Off, CycleLength );
+            Device.SetRts( DeviceHandle, Device.RtsState.Low, CycleLength );
             CommandStack.Pop();
         }
 
@@ -845,17 +845,17 @@ namespace Dorvenix.FirmwareLib {
 
         public static Connection GetConnection( ConnectedFtdiDevice d ) {
             switch( d.DeviceType ) {
-                case FtdiDeviceType.ProTrek:
+                case FtdiDeviceType.SC1V4_5:
                     return new Generation2.SC1.Connection(
                             d.SerialNo, 
                             VersionNo.CurrentSC1HardwareVersion
                         );
-                case FtdiDeviceType.SpeedPuck:
+                case FtdiDeviceType.SpeedPuckV1_0:
                     return new Generation2.SpeedPuck.Connection(
                             d.SerialNo, 
                             VersionNo.CurrentSpeedPuckHardwareVersion
                         );
-                case FtdiDeviceType.ProStart:
+                case FtdiDeviceType.ProStartV1_0:
                     return new Generation2.ProStart.Connection(
                             d.SerialNo, 
                             VersionNo.CurrentProStartHardwareVersion

@@ -24,6 +24,9 @@ namespace Dorvenix.FtdiLib
                 case "ProStartV1.0":
                     DeviceType = FtdiDeviceType.ProStartV1_0;
                     break;
+                case "S10v1.4":
+                    DeviceType = FtdiDeviceType.Generation1;
+                    break;
                 default:
                     DeviceType = FtdiDeviceType.UnknownFtdiDevice;
                     break;
@@ -55,6 +58,9 @@ namespace Dorvenix.FtdiLib
                     break;
                 case FtdiDeviceType.ProStartV1_0:
                     deviceName = "Dorvenix ProStart v1.0";
+                    break;
+                case FtdiDeviceType.Generation1:
+                    deviceName = "Dorvenix S10 v1.4";
                     break;
                 default:
                     throw new NotImplementedException("Device type not implemented");

@@ -24,6 +24,26 @@ namespace Dorvenix.FtdiLib
         /// Prostart 1.0
         /// </summary>
         ProStartV1_0,
+        /// <summary>
+        /// S10 1.4, the generation 1 device
+        /// </summary>
+        Generation1,
+    }
+
+    /// <summary>
+    /// Status returned by every D2XX call; only Ok is success.
+    /// </summary>
+    enum ReturnCode
+    {
+        Ok = 0
+    }
+
+    /// <summary>
+    /// Baud rates are passed as is to the D2XX call.
+    /// </summary>
+    enum BaudRate
+    {
+        Rate115200 = 115200
     }
 
     /// <summary>

@@ -215,11 +215,11 @@ namespace Dorvenix.ControlCenter2
             switch ((LoggingRateComboBoxIndex)loggingRateComboBox.SelectedIndex)
             {
                 case LoggingRateComboBoxIndex.OneHz:
-                    return RecordMode.Record_OneHertz;
+                    return RecordMode.All;
                 case LoggingRateComboBoxIndex.HalfHz:
-                    return RecordMode.Record_HalfHertz;
+                    return RecordMode.EveryTwo;
                 case LoggingRateComboBoxIndex.QuarterHz:
-                    return RecordMode.Record_QuarterHertz;
+                    return RecordMode.EveryFour;
                 default:
                     // Reached only when nothing is selected, since the list holds exactly the
                     // three rates.
@@ -231,13 +231,13 @@ namespace Dorvenix.ControlCenter2
         {
             switch (ds.RecordMode)
             {
-                case RecordMode.Record_OneHertz:
+                case RecordMode.All:
                     loggingRateComboBox.SelectedIndex = (int)LoggingRateComboBoxIndex.OneHz;
                     break;
-                case RecordMode.Record_HalfHertz:
+                case RecordMode.EveryTwo:
                     loggingRateComboBox.SelectedIndex = (int)LoggingRateComboBoxIndex.HalfHz;
                     break;
-                case RecordMode.Record_QuarterHertz:
+                case RecordMode.EveryFour:
                     loggingRateComboBox.SelectedIndex = (int)LoggingRateComboBoxIndex.QuarterHz;
                     break;
                 default:
@@ -253,7 +253,7 @@ namespace Dorvenix.ControlCenter2
             switch ((DampingOptionIndex)dampingComboBox.SelectedIndex)
             {
                 case DampingOptionIndex.NoDamping:
-                    return DampingOption.None;
+                    return DampingOption.NoDamping;
                 case DampingOptionIndex.OneSecond:
                     return DampingOption.OneSecond;
                 case DampingOptionIndex.TwoSeconds:
@@ -279,7 +279,7 @@ namespace Dorvenix.ControlCenter2
         {
             switch (ds.Damping)
             {
-                case DampingOption.None:
+                case DampingOption.NoDamping:
                     dampingComboBox.SelectedIndex = (int)DampingOptionIndex.NoDamping;
                     break;
                 case DampingOption.OneSecond:
@@ -358,7 +358,7 @@ namespace Dorvenix.ControlCenter2
         {
             // Rebuilt from Off plus the checked items, so a mode bit with no list item is not
             // carried over from the device.
-            ds.EnabledModes = DeviceMode.Off;
+            ds.EnabledModes = DeviceMode.None;
 
             // Every index is mapped before the checked test, so an item beyond the six known ones
             // throws even when unchecked.
@@ -382,9 +382,9 @@ namespace Dorvenix.ControlCenter2
         {
             var enabledModes = ds.EnabledModes;
 
-            var isSpeedEnabled = (enabledModes & DeviceMode.Speed) == DeviceMode.Speed;
+            var isSpeedEnabled = (enabledModes & DeviceMode.Speedometer) == DeviceMode.Speedometer;
             var isCompassEnabled = (enabledModes & DeviceMode.Compass) == DeviceMode.Compass;
-            var isVmgEnabled = (enabledModes & DeviceMode.VMG) == DeviceMode.VMG;
+            var isVmgEnabled = (enabledModes & DeviceMode.VelocityMadeGood) == DeviceMode.VelocityMadeGood;
             var isTimerEnabled = (enabledModes & DeviceMode.Timer) == DeviceMode.Timer;
             var isStartLineEnabled = (enabledModes & DeviceMode.StartLine) == DeviceMode.StartLine;
             var isTacticalCompassEnabled = (enabledModes & DeviceMode.TacticalCompass) == DeviceMode.TacticalCompass;
@@ -427,7 +427,7 @@ namespace Dorvenix.ControlCenter2
         {
             // Rebuilt from Off, so unchecked minute marks clear earlier flags. Indices beyond the
             // nine known ones fall through the switch and are ignored.
-            ds.StartSequence = StartSequence.Off;
+            ds.StartSequence = StartSequence.None;
             for (var i = 0; i < StartSequenceCheckedListBox.Items.Count; i++)
             {
                 if (!StartSequenceCheckedListBox.GetItemChecked(i))
@@ -500,11 +500,11 @@ namespace Dorvenix.ControlCenter2
             switch ((TimerExpireModeComboBoxIndex)timerExpireModeComboBox.SelectedIndex)
             {
                 case TimerExpireModeComboBoxIndex.Speedometer:
-                    return DeviceMode.Speed;
+                    return DeviceMode.Speedometer;
                 case TimerExpireModeComboBoxIndex.Compass:
                     return DeviceMode.Compass;
                 case TimerExpireModeComboBoxIndex.VelocityMadeGood:
-                    return DeviceMode.VMG;
+                    return DeviceMode.VelocityMadeGood;
                 case TimerExpireModeComboBoxIndex.Timer:
                     return DeviceMode.Timer;
                 case TimerExpireModeComboBoxIndex.StartLine:
@@ -524,13 +524,13 @@ namespace Dorvenix.ControlCenter2
         {
             switch (ds.TimerExpiredMode)
             {
-                case DeviceMode.Speed:
+                case DeviceMode.Speedometer:
                     timerExpireModeComboBox.SelectedIndex = (int)TimerExpireModeComboBoxIndex.Speedometer;
                     break;
                 case DeviceMode.Compass:
                     timerExpireModeComboBox.SelectedIndex = (int)TimerExpireModeComboBoxIndex.Compass;
                     break;
-                case DeviceMode.VMG:
+                case DeviceMode.VelocityMadeGood:
                     timerExpireModeComboBox.SelectedIndex = (int)TimerExpireModeComboBoxIndex.VelocityMadeGood;
                     break;
                 case DeviceMode.Timer:
@@ -553,11 +553,11 @@ namespace Dorvenix.ControlCenter2
             switch ((StartlineExpireModeComboBoxIndex)startlineExpireModeComboBox.SelectedIndex)
             {
                 case StartlineExpireModeComboBoxIndex.Speedometer:
-                    return DeviceMode.Speed;
+                    return DeviceMode.Speedometer;
                 case StartlineExpireModeComboBoxIndex.Compass:
                     return DeviceMode.Compass;
                 case StartlineExpireModeComboBoxIndex.VelocityMadeGood:
-                    return DeviceMode.VMG;
+                    return DeviceMode.VelocityMadeGood;
                 case StartlineExpireModeComboBoxIndex.Timer:
                     return DeviceMode.Timer;
                 case StartlineExpireModeComboBoxIndex.StartLine:
@@ -577,13 +577,13 @@ namespace Dorvenix.ControlCenter2
         {
             switch (ds.StartlineExpiredMode)
             {
-                case DeviceMode.Speed:
+                case DeviceMode.Speedometer:
                     startlineExpireModeComboBox.SelectedIndex = (int)StartlineExpireModeComboBoxIndex.Speedometer;
                     break;
                 case DeviceMode.Compass:
                     startlineExpireModeComboBox.SelectedIndex = (int)StartlineExpireModeComboBoxIndex.Compass;
                     break;
-                case DeviceMode.VMG:
+                case DeviceMode.VelocityMadeGood:
                     startlineExpireModeComboBox.SelectedIndex = (int)StartlineExpireModeComboBoxIndex.VelocityMadeGood;
                     break;
                 case DeviceMode.Timer:
@@ -610,11 +610,11 @@ namespace Dorvenix.ControlCenter2
             switch ((ModeEnableListBoxIndex)listBoxItemIndex)
             {
                 case ModeEnableListBoxIndex.Speedometer:
-                    return DeviceMode.Speed;
+                    return DeviceMode.Speedometer;
                 case ModeEnableListBoxIndex.Compass:
                     return DeviceMode.Compass;
                 case ModeEnableListBoxIndex.VelocityMadeGood:
-                    return DeviceMode.VMG;
+                    return DeviceMode.VelocityMadeGood;
                 case ModeEnableListBoxIndex.Timer:
                     return DeviceMode.Timer;
                 case ModeEnableListBoxIndex.StartLine:
@@ -652,7 +652,7 @@ namespace Dorvenix.ControlCenter2
 
             // Set before RunWorkerAsync so the device already shows as busy when the worker
             // starts.
-            _programState.ConnectedDevice.CurrentAction = ConnectedDeviceAction.WritingDeviceSettings;
+            _programState.ConnectedDevice.CurrentAction = ConnectedDeviceAction.UpdatingDeviceSettings;
             backgroundWorker.RunWorkerAsync(executeArgument);
         }
 

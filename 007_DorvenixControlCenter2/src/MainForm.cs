@@ -99,7 +99,7 @@ namespace Dorvenix.ControlCenter2
                 {
                     // Show firmware option only for gen2 devices
                     if (device.FirmwareOption != null && 
-                        device.DeviceType == DorvenixDeviceType.Sc1_v2)
+                        device.DeviceType == DorvenixDeviceType.SC1)
                     {
                         firmwareVersionNoTextBox.Text =
                             String.Format("{0} ({1})", device.FirmwareVersionNo, device.FirmwareOption);
@@ -180,22 +180,22 @@ namespace Dorvenix.ControlCenter2
             {
                 switch (_programState.ConnectedDevice.CurrentAction)
                 {
-                    case ConnectedDeviceAction.DownloadTrackpoints:
+                    case ConnectedDeviceAction.ReadingTrackpoints:
                         RefreshStatusBar("Downloading Track...", ProgressBarStyle.Marquee);
                         break;
-                    case ConnectedDeviceAction.Erasing:
+                    case ConnectedDeviceAction.ErasingTrackpoints:
                         RefreshStatusBar("Erasing...", ProgressBarStyle.Marquee);
                         break;
-                    case ConnectedDeviceAction.DownloadTrackpointLogs:
+                    case ConnectedDeviceAction.ReadingTrackpointLogs:
                         RefreshStatusBar("Downloading Trackpoint Logs...", ProgressBarStyle.Marquee);
                         break;
                     case ConnectedDeviceAction.UpdatingFirmware:
                         RefreshStatusBar("Starting Firmware Update...", ProgressBarStyle.Marquee);
                         break;
-                    case ConnectedDeviceAction.DownloadingDeviceSettings:
+                    case ConnectedDeviceAction.ReadingDeviceSettings:
                         RefreshStatusBar("Downloading Device Settings...", ProgressBarStyle.Marquee);
                         break;
-                    case ConnectedDeviceAction.DownloadingUserInformation:
+                    case ConnectedDeviceAction.ReadingUserInformation:
                         RefreshStatusBar("Downloading User Information...", ProgressBarStyle.Marquee);
                         break;
                     case ConnectedDeviceAction.UpdatingUserInformation:
@@ -313,7 +313,7 @@ namespace Dorvenix.ControlCenter2
             connectedFtdiDevices.Refresh();
             // Only the first FTDI device is checked. It must be of the expected type, or the
             // command-line update stops with an exception.
-            if ((connectedFtdiDevices.Count == 0) || (connectedFtdiDevices[0].DeviceType != FtdiDeviceType.Sc1))
+            if ((connectedFtdiDevices.Count == 0) || (connectedFtdiDevices[0].DeviceType != FtdiDeviceType.SC1V4_5))
             {
                 throw new ApplicationException(
                     "A SC1 firmware update has been attempted from the command line without a SC1 attached to the PC.");
@@ -326,7 +326,7 @@ namespace Dorvenix.ControlCenter2
         {
             ConnectedFtdiDevices connectedFtdiDevices = ConnectedFtdiDevices.Instance;
             connectedFtdiDevices.Refresh();
-            if ((connectedFtdiDevices.Count == 0) || (connectedFtdiDevices[0].DeviceType != FtdiDeviceType.SpeedPuck))
+            if ((connectedFtdiDevices.Count == 0) || (connectedFtdiDevices[0].DeviceType != FtdiDeviceType.SpeedPuckV1_0))
             {
                 throw new ApplicationException(
                     "A SpeedPuck firmware update has been attempted from the command line without a SpeedPuck attached to the PC.");
@@ -339,7 +339,7 @@ namespace Dorvenix.ControlCenter2
         {
             ConnectedFtdiDevices connectedFtdiDevices = ConnectedFtdiDevices.Instance;
             connectedFtdiDevices.Refresh();
-            if ((connectedFtdiDevices.Count == 0) || (connectedFtdiDevices[0].DeviceType != FtdiDeviceType.ProStart))
+            if ((connectedFtdiDevices.Count == 0) || (connectedFtdiDevices[0].DeviceType != FtdiDeviceType.ProStartV1_0))
             {
                 throw new ApplicationException(
                     "A ProStart firmware update has been attempted from the command line without a ProStart attached to the PC.");
@@ -494,9 +494,9 @@ namespace Dorvenix.ControlCenter2
                     DoGeneration1Download();
                     // Same ordering rule as the generation 2 branch: this must be
                     // DownloadTrackpoints before the worker's first progress report is handled.
-                    _programState.ConnectedDevice.CurrentAction = ConnectedDeviceAction.DownloadTrackpoints;
+                    _programState.ConnectedDevice.CurrentAction = ConnectedDeviceAction.ReadingTrackpoints;
                     break;
-                case DorvenixDeviceType.Sc1_v2:
+                case DorvenixDeviceType.SC1:
                 case DorvenixDeviceType.SpeedPuck:
                 case DorvenixDeviceType.ProStart:
                     // With nothing checked, only a warning is shown. No worker starts and
@@ -515,7 +515,7 @@ namespace Dorvenix.ControlCenter2
                         // Sc1_v2 firmware below 2.3 downloads whole logs. Everything else
                         // downloads by time range. For example, firmware 2.2 goes to
                         // DoGeneration2LogDownload and 2.3 goes to DoGeneration2RangeDownload.
-                        if ((_programState.ConnectedDevice.DeviceType == DorvenixDeviceType.Sc1_v2)
+                        if ((_programState.ConnectedDevice.DeviceType == DorvenixDeviceType.SC1)
                             && (_programState.ConnectedDevice.FirmwareVersionNo < new VersionNo(2, 3)))
                         {
                             DoGeneration2LogDownload(logsToDownload);
@@ -530,7 +530,7 @@ namespace Dorvenix.ControlCenter2
                         // returns. OnWorkthreadProgressChanged throws for any action other than
                         // DownloadTrackpoints or UpdatingFirmware, so this value must be in place
                         // before the first progress report.
-                        _programState.ConnectedDevice.CurrentAction = ConnectedDeviceAction.DownloadTrackpoints;
+                        _programState.ConnectedDevice.CurrentAction = ConnectedDeviceAction.ReadingTrackpoints;
                     }
                     else
                     {
@@ -566,23 +566,23 @@ namespace Dorvenix.ControlCenter2
             // The order of checks picks the settings form. Sc1_v2 needs a non-null FirmwareOption
             // of Basic or Full, and SpeedPuck needs Generation2. Every other combination throws.
             if ((_programState.ConnectedDevice != null) &&
-                (_programState.ConnectedDevice.DeviceFamily == DeviceFamily.Generation2) &&
-                (_programState.ConnectedDevice.DeviceType == DorvenixDeviceType.Sc1_v2) &&
+                (_programState.ConnectedDevice.DeviceFamily == DeviceFamily.FtdiDevice) &&
+                (_programState.ConnectedDevice.DeviceType == DorvenixDeviceType.SC1) &&
                 (_programState.ConnectedDevice.FirmwareOption != null) &&
                 (_programState.ConnectedDevice.FirmwareOption.Value == FirmwareOption.Basic))
             {
                 deviceSettingsForm = new BasicDeviceSettingsForm();
             }
             else if ((_programState.ConnectedDevice != null) &&
-                     (_programState.ConnectedDevice.DeviceFamily == DeviceFamily.Generation2) &&
-                     (_programState.ConnectedDevice.DeviceType == DorvenixDeviceType.Sc1_v2) &&
+                     (_programState.ConnectedDevice.DeviceFamily == DeviceFamily.FtdiDevice) &&
+                     (_programState.ConnectedDevice.DeviceType == DorvenixDeviceType.SC1) &&
                      (_programState.ConnectedDevice.FirmwareOption != null) &&
                      (_programState.ConnectedDevice.FirmwareOption.Value == FirmwareOption.Full))
             {
                 deviceSettingsForm = new FullDeviceSettingsForm();
             }
             else if ((_programState.ConnectedDevice != null) &&
-                     (_programState.ConnectedDevice.DeviceFamily == DeviceFamily.Generation2) &&
+                     (_programState.ConnectedDevice.DeviceFamily == DeviceFamily.FtdiDevice) &&
                      (_programState.ConnectedDevice.DeviceType == DorvenixDeviceType.SpeedPuck))
             {
                 deviceSettingsForm = new SpeedPuckDeviceSettingsForm();
@@ -625,10 +625,10 @@ namespace Dorvenix.ControlCenter2
             backgroundWorker.DoWork += CommandExecuteHelper.DoExecute;
             backgroundWorker.RunWorkerCompleted += OnEraseAllRunWorkerCompleted;
             CommandExecuteHelperArgument commandExecuteHelperArgument =
-                new CommandExecuteHelperArgument(_programState.ConnectedDevice, CommandType.EraseDataFiles,
+                new CommandExecuteHelperArgument(_programState.ConnectedDevice, CommandType.EraseTrackpoints,
                                                  commandParameters, true);
             backgroundWorker.RunWorkerAsync(commandExecuteHelperArgument);
-            _programState.ConnectedDevice.CurrentAction = ConnectedDeviceAction.Erasing;
+            _programState.ConnectedDevice.CurrentAction = ConnectedDeviceAction.ErasingTrackpoints;
         }
 
         private void OnEraseAllRunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
@@ -649,7 +649,7 @@ namespace Dorvenix.ControlCenter2
             SupportedFile firmwareFileType;
             switch (_programState.ConnectedDevice.DeviceType)
             {
-                case DorvenixDeviceType.Sc1_v2:
+                case DorvenixDeviceType.SC1:
                     firmwareFileType = SupportedFile.Sc1Firmware;
                     break;
                 case DorvenixDeviceType.SpeedPuck:
@@ -730,7 +730,7 @@ namespace Dorvenix.ControlCenter2
             // enabled needs its own case here.
             switch (_programState.ConnectedDevice.CurrentAction)
             {
-                case ConnectedDeviceAction.DownloadTrackpoints:
+                case ConnectedDeviceAction.ReadingTrackpoints:
                     RefreshStatusBar(String.Format("Downloading Track {0}% Complete...", e.ProgressPercentage),
                                      ProgressBarStyle.Blocks);
                     break;

@@ -83,7 +83,7 @@ namespace Dorvenix.ControlCenter2
                 // Any Generation2 device of the four known types counts, whatever its firmware
                 // version. Every other type, or no device at all, gives false.
                 return null != ConnectedDevice
-                    && DeviceFamily.Generation2 == ConnectedDevice.DeviceFamily
+                    && DeviceFamily.FtdiDevice == ConnectedDevice.DeviceFamily
                     && (   DorvenixDeviceType.S10 == ConnectedDevice.DeviceType
                         || DorvenixDeviceType.Sc1 == ConnectedDevice.DeviceType
                         || DorvenixDeviceType.SpeedPuck == ConnectedDevice.DeviceType
@@ -129,7 +129,7 @@ namespace Dorvenix.ControlCenter2
             get
             {
                 bool isSc1Connected = (null != ConnectedDevice
-                                       && DeviceFamily.Generation2 == ConnectedDevice.DeviceFamily
+                                       && DeviceFamily.FtdiDevice == ConnectedDevice.DeviceFamily
                                        && DorvenixDeviceType.Sc1 == ConnectedDevice.DeviceType
                                        && null != ConnectedDevice.FirmwareVersionNo
                                        && ConnectedDevice.FirmwareVersionNo == VersionNo.CurrentSC1FirmwareVersion);
@@ -137,12 +137,12 @@ namespace Dorvenix.ControlCenter2
                 // Unlike the SC-1 and ProStart checks, any known Speed Puck firmware version
                 // counts as current here.
                 bool isSpeedPuckConnected = (null != ConnectedDevice
-                                             && DeviceFamily.Generation2 == ConnectedDevice.DeviceFamily
+                                             && DeviceFamily.FtdiDevice == ConnectedDevice.DeviceFamily
                                              && DorvenixDeviceType.SpeedPuck == ConnectedDevice.DeviceType
                                              && null != ConnectedDevice.FirmwareVersionNo);
 
                 bool isProStartConnected = (null != ConnectedDevice
-                                            && DeviceFamily.Generation2 == ConnectedDevice.DeviceFamily
+                                            && DeviceFamily.FtdiDevice == ConnectedDevice.DeviceFamily
                                             && DorvenixDeviceType.ProStart == ConnectedDevice.DeviceType
                                             && null != ConnectedDevice.FirmwareVersionNo
                                             && ConnectedDevice.FirmwareVersionNo == VersionNo.CurrentProStartFirmwareVersion);
@@ -178,7 +178,7 @@ namespace Dorvenix.ControlCenter2
                 // S10 is left out here, so an S10 passes IsDeviceConnected but does not support
                 // logs or firmware updates.
                 return (null != ConnectedDevice
-                        && DeviceFamily.Generation2 == ConnectedDevice.DeviceFamily
+                        && DeviceFamily.FtdiDevice == ConnectedDevice.DeviceFamily
                         && (   DorvenixDeviceType.Sc1 == ConnectedDevice.DeviceType
                             || DorvenixDeviceType.SpeedPuck == ConnectedDevice.DeviceType
                             || DorvenixDeviceType.ProStart == ConnectedDevice.DeviceType));
@@ -364,7 +364,7 @@ namespace Dorvenix.ControlCenter2
 
             // Set before the worker starts, so a RefreshDevice tick in between sees the device as
             // busy and leaves it alone.
-            ConnectedDevice.CurrentAction = ConnectedDeviceAction.WritingFirmware;
+            ConnectedDevice.CurrentAction = ConnectedDeviceAction.UpdatingFirmware;
             bgw.RunWorkerAsync(argument);
         }
 
@@ -479,7 +479,7 @@ namespace Dorvenix.ControlCenter2
             // about the logs is shown.
             switch (ConnectedDevice.InitializationStatus)
             {
-                case ConnectedDeviceInitializationStatus.Done:
+                case ConnectedDeviceInitializationStatus.Initialized:
                     if (null != e.LogError)
                     {
                         MainForm.HandleLogsLoadError("There was an error while reading trackpoint logs.", e.LogError.Message);
@@ -488,7 +488,7 @@ namespace Dorvenix.ControlCenter2
                     MainForm.RefreshUI();
                     break;
 
-                case ConnectedDeviceInitializationStatus.Error:
+                case ConnectedDeviceInitializationStatus.InitializationError:
                     MainForm.HandleConnectionError("There was an error while initializing the device.",
                                                    e.Error != null ? e.Error.CreateFullErrorMessage() : string.Empty );
                     break;

@@ -99,13 +99,13 @@ namespace Dorvenix.ControlCenter2
             switch ((LoggingRateComboBoxIndex)loggingRateComboBox.SelectedIndex)
             {
                 case (LoggingRateComboBoxIndex.OneHz):
-                    recordMode = RecordMode.OneHz;
+                    recordMode = RecordMode.All;
                     break;
                 case (LoggingRateComboBoxIndex.HalfHz):
-                    recordMode = RecordMode.HalfHz;
+                    recordMode = RecordMode.EveryTwo;
                     break;
                 case (LoggingRateComboBoxIndex.QuarterHz):
-                    recordMode = RecordMode.QuarterHz;
+                    recordMode = RecordMode.EveryFour;
                     break;
                 default:
                     throw (new ApplicationException("Unhandled logging rate combo box index."));
@@ -123,13 +123,13 @@ namespace Dorvenix.ControlCenter2
         {
             switch (ds.RecordMode)
             {
-                case (RecordMode.OneHz):
+                case (RecordMode.All):
                     loggingRateComboBox.SelectedIndex = (int)LoggingRateComboBoxIndex.OneHz;
                     break;
-                case (RecordMode.HalfHz):
+                case (RecordMode.EveryTwo):
                     loggingRateComboBox.SelectedIndex = (int)LoggingRateComboBoxIndex.HalfHz;
                     break;
-                case (RecordMode.QuarterHz):
+                case (RecordMode.EveryFour):
                     loggingRateComboBox.SelectedIndex = (int)LoggingRateComboBoxIndex.QuarterHz;
                     break;
                 default:
@@ -495,7 +495,7 @@ namespace Dorvenix.ControlCenter2
 
                 // The device is marked as writing before the worker starts, so the state is
                 // already set when DoExecute runs on the worker thread.
-                _programState.ConnectedDevice.CurrentAction = ConnectedDeviceAction.WritingSetting;
+                _programState.ConnectedDevice.CurrentAction = ConnectedDeviceAction.UpdatingDeviceSettings;
                 backgroundWorker.RunWorkerAsync(arg);
             }
             catch (Exception exception)

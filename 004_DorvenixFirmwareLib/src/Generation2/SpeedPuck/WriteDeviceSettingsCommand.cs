@@ -6,7 +6,7 @@ namespace Dorvenix.FirmwareLib.Generation2.SpeedPuck {
     /// Uses a 2000 value in place of the 200 that the read command uses for the same parameter.
     /// </summary>
     internal WriteDeviceSettingsCommand(Connection connection)
-      : base(connection, CommandSignal.WriteDeviceSettings, CommandExecuteType.ExecuteRecord,
+      : base(connection, FirmwareLib.CommandSignal.WriteDeviceSettings, CommandExecuteType.ExecuteRecord,
              false, true, 200, 2000) { }
 
     protected override void DoGetNoResult() {

@@ -3,7 +3,7 @@ namespace Dorvenix.FirmwareLib.Generation2.SC1.Basic {
   public class ReadDeviceSettingsCommand : CommandWithEcho {
 
     internal ReadDeviceSettingsCommand(Connection connection) :
-      base(connection, CommandSignal.ReadDeviceSettings, CommandExecuteType.ExecuteRecord,
+      base(connection, FirmwareLib.CommandSignal.ReadDeviceSettings, CommandExecuteType.ExecuteRecord,
            false, true, 200, 200) { }
 
     /// <summary>

@@ -3,7 +3,7 @@ namespace Dorvenix.FirmwareLib.Generation2.SC1.Basic {
   public class WriteDeviceSettingsCommand : CommandWithEcho {
 
     internal WriteDeviceSettingsCommand(Connection connection) : 
-      base(connection, CommandSignal.WriteDeviceSettings, CommandExecuteType.ExecuteRecord,
+      base(connection, FirmwareLib.CommandSignal.WriteDeviceSettings, CommandExecuteType.ExecuteRecord,
            false, true, 200, 200) { }
 
     protected override void DoGetNoResult() {

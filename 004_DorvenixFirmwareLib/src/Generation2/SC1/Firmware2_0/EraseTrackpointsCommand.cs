@@ -9,7 +9,7 @@ namespace Dorvenix.FirmwareLib.Generation2.SC1.Firmware2_0
     public class EraseTrackpointsCommand : Command
     {
         internal EraseTrackpointsCommand(Connection connection) : base(connection, 
-            CommandSignal.EraseTrackpoints, CommandExecuteType.ExecuteNoResult, true, false) { }
+            FirmwareLib.CommandSignal.EraseTrackpoints, CommandExecuteType.ExecuteNoResult, true, false) { }
 
         protected override void DoExecuteNoResult()
         {

@@ -9,7 +9,7 @@ namespace Dorvenix.FirmwareLib.Generation2.SC1.Firmware2_0
     public class ReadTrackpointLogsCommand : Command
     {
         internal ReadTrackpointLogsCommand(Connection connection) : base(connection, 
-            CommandSignal.ReadTrackpointLogs, CommandExecuteType.ExecuteReader, true, false) { }
+            FirmwareLib.CommandSignal.ReadTrackpointLogs, CommandExecuteType.ExecuteReader, true, false) { }
 
         protected override RecordReader DoExecuteReader()
         {

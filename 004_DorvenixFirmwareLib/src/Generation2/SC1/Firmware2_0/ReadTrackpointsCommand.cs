@@ -9,7 +9,7 @@ namespace Dorvenix.FirmwareLib.Generation2.SC1.Firmware2_0
         private const int WaitForWriteTimeout = 5000; // milliseconds
         
         internal ReadTrackpointsCommand(Connection connection) : base(connection, 
-            CommandSignal.LegacyReadTrackpoints, CommandExecuteType.ExecuteReader, true, false) { }
+            FirmwareLib.CommandSignal.LegacyReadTrackpoints, CommandExecuteType.ExecuteReader, true, false) { }
 
         protected override Record DoExecuteRecord()
         {

@@ -8,7 +8,7 @@ namespace Dorvenix.FirmwareLib.Generation2.SC1.Firmware2_0
     public class ReadUserInformationCommand : Command
     {
         internal ReadUserInformationCommand(Connection connection) : base(connection, 
-            CommandSignal.LegacyReadUserInformation, CommandExecuteType.ExecuteRecord, true, false) { }
+            FirmwareLib.CommandSignal.LegacyReadUserInformation, CommandExecuteType.ExecuteRecord, true, false) { }
 
         protected override Record DoExecuteRecord()
         {

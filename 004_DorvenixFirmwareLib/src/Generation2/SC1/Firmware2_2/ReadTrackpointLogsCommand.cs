@@ -11,7 +11,7 @@ namespace Dorvenix.FirmwareLib.Generation2.SC1.Firmware2_2
         /// The numbers 200 and 200 are passed to CommandWithEcho as its two timing values.
         /// </summary>
         internal ReadTrackpointLogsCommand(Connection connection) : base(connection, 
-            CommandSignal.ReadTrackpointLogs, CommandExecuteType.ExecuteReader, true, false, 200, 200) { }
+            FirmwareLib.CommandSignal.ReadTrackpointLogs, CommandExecuteType.ExecuteReader, true, false, 200, 200) { }
 
         protected override void DoGetNoResult()
         {
