@@ -490,7 +490,7 @@ namespace Dorvenix.ControlCenter2
             // Device types not listed here do nothing on Download.
             switch (_programState.ConnectedDevice.DeviceType)
             {
-                case DorvenixDeviceType.Sc1:
+                case DorvenixDeviceType.S10:
                     DoGeneration1Download();
                     // Same ordering rule as the generation 2 branch: this must be
                     // DownloadTrackpoints before the worker's first progress report is handled.

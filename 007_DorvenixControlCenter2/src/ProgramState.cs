@@ -85,7 +85,7 @@ namespace Dorvenix.ControlCenter2
                 return null != ConnectedDevice
                     && DeviceFamily.FtdiDevice == ConnectedDevice.DeviceFamily
                     && (   DorvenixDeviceType.S10 == ConnectedDevice.DeviceType
-                        || DorvenixDeviceType.Sc1 == ConnectedDevice.DeviceType
+                        || DorvenixDeviceType.SC1 == ConnectedDevice.DeviceType
                         || DorvenixDeviceType.SpeedPuck == ConnectedDevice.DeviceType
                         || DorvenixDeviceType.ProStart == ConnectedDevice.DeviceType);
             }
@@ -130,7 +130,7 @@ namespace Dorvenix.ControlCenter2
             {
                 bool isSc1Connected = (null != ConnectedDevice
                                        && DeviceFamily.FtdiDevice == ConnectedDevice.DeviceFamily
-                                       && DorvenixDeviceType.Sc1 == ConnectedDevice.DeviceType
+                                       && DorvenixDeviceType.SC1 == ConnectedDevice.DeviceType
                                        && null != ConnectedDevice.FirmwareVersionNo
                                        && ConnectedDevice.FirmwareVersionNo == VersionNo.CurrentSC1FirmwareVersion);
 
@@ -179,7 +179,7 @@ namespace Dorvenix.ControlCenter2
                 // logs or firmware updates.
                 return (null != ConnectedDevice
                         && DeviceFamily.FtdiDevice == ConnectedDevice.DeviceFamily
-                        && (   DorvenixDeviceType.Sc1 == ConnectedDevice.DeviceType
+                        && (   DorvenixDeviceType.SC1 == ConnectedDevice.DeviceType
                             || DorvenixDeviceType.SpeedPuck == ConnectedDevice.DeviceType
                             || DorvenixDeviceType.ProStart == ConnectedDevice.DeviceType));
             }
@@ -349,7 +349,7 @@ namespace Dorvenix.ControlCenter2
 
             // The reader is handed to the background command and is not disposed here.
             StreamReader sr = new StreamReader(new FileStream(filename, FileMode.Open, FileAccess.Read), Encoding.ASCII);
-            Generation2.WriteFirmwareCommandParameters cp = new Generation2.WriteFirmwareCommandParameters { NewFirmware = sr };
+            FirmwareLib.Generation2.WriteFirmwareCommandParameters cp = new FirmwareLib.Generation2.WriteFirmwareCommandParameters { NewFirmware = sr };
 
             // Kick off the background worker.
             BackgroundWorker bgw = new BackgroundWorker { WorkerSupportsCancellation = true, WorkerReportsProgress = true };
@@ -541,7 +541,7 @@ namespace Dorvenix.ControlCenter2
                     currentFirmwareVersion = VersionNo.CurrentS10FirmwareVersion;
                     break;
 
-                case DorvenixDeviceType.Sc1:
+                case DorvenixDeviceType.SC1:
                     currentHardwareVersion = VersionNo.CurrentSC1HardwareVersion;
                     currentFirmwareVersion = VersionNo.CurrentSC1FirmwareVersion;
                     break;

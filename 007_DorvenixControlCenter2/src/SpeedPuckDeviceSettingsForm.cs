@@ -1,6 +1,5 @@
 using System;
 using System.ComponentModel;
-using System.Data;
 using System.Windows.Forms;
 using System.Xml.Serialization;
 
@@ -342,13 +341,13 @@ namespace Dorvenix.ControlCenter2
             switch ((MaxSpeedModeIndex)maxSpeedModeComboBox.SelectedIndex)
             {
                 case (MaxSpeedModeIndex.InstantaneousSpeed):
-                    maxSpeedMode = MaxSpeedMode.InstantaneousSpeed;
+                    maxSpeedMode = MaxSpeedMode.ShowMax;
                     break;
                 case (MaxSpeedModeIndex.TenSecondSpeed):
-                    maxSpeedMode = MaxSpeedMode.TenSecondSpeed;
+                    maxSpeedMode = MaxSpeedMode.ShowTenSecondAverage;
                     break;
                 case (MaxSpeedModeIndex.InstantaneousAndTenSecondSpeed):
-                    maxSpeedMode = MaxSpeedMode.InstantaneousAndTenSecondSpeed;
+                    maxSpeedMode = MaxSpeedMode.ShowMaxAndTenSecondAverage;
                     break;
                 default:
                     throw (new ApplicationException("Unhandled max speed mode combo box index."));
@@ -361,13 +360,13 @@ namespace Dorvenix.ControlCenter2
         {
             switch (ds.MaxSpeedMode)
             {
-                case (MaxSpeedMode.InstantaneousSpeed):
+                case (MaxSpeedMode.ShowMax):
                     maxSpeedModeComboBox.SelectedIndex = (int)MaxSpeedModeIndex.InstantaneousSpeed;
                     break;
-                case (MaxSpeedMode.TenSecondSpeed):
+                case (MaxSpeedMode.ShowTenSecondAverage):
                     maxSpeedModeComboBox.SelectedIndex = (int)MaxSpeedModeIndex.TenSecondSpeed;
                     break;
-                case (MaxSpeedMode.InstantaneousAndTenSecondSpeed):
+                case (MaxSpeedMode.ShowMaxAndTenSecondAverage):
                     maxSpeedModeComboBox.SelectedIndex = (int)MaxSpeedModeIndex.InstantaneousAndTenSecondSpeed;
                     break;
                 default:
@@ -417,16 +416,16 @@ namespace Dorvenix.ControlCenter2
             switch ((DeviceOperationOptionIndex)deviceOperationOptionComboBox.SelectedIndex)
             {
                 case (DeviceOperationOptionIndex.Sailing):
-                    deviceOperationOption = DeviceOperationOption.Sailing;
+                    deviceOperationOption = DeviceOperationOption.NormalOperation;
                     break;
                 case (DeviceOperationOptionIndex.Race):
-                    deviceOperationOption = DeviceOperationOption.Race;
+                    deviceOperationOption = DeviceOperationOption.RaceOperation;
                     break;
                 case (DeviceOperationOptionIndex.MotorSports):
-                    deviceOperationOption = DeviceOperationOption.MotorSports;
+                    deviceOperationOption = DeviceOperationOption.MotorSportsOperation;
                     break;
                 case (DeviceOperationOptionIndex.DataLogger):
-                    deviceOperationOption = DeviceOperationOption.DataLogger;
+                    deviceOperationOption = DeviceOperationOption.BlankDisplayOperation;
                     break;
                 default:
                     throw (new ApplicationException("Unhandled device operation option combo box index."));
@@ -439,16 +438,16 @@ namespace Dorvenix.ControlCenter2
         {
             switch (ds.DeviceOperationOption)
             {
-                case (DeviceOperationOption.Sailing):
+                case (DeviceOperationOption.NormalOperation):
                     deviceOperationOptionComboBox.SelectedIndex = (int)DeviceOperationOptionIndex.Sailing;
                     break;
-                case (DeviceOperationOption.Race):
+                case (DeviceOperationOption.RaceOperation):
                     deviceOperationOptionComboBox.SelectedIndex = (int)DeviceOperationOptionIndex.Race;
                     break;
-                case (DeviceOperationOption.MotorSports):
+                case (DeviceOperationOption.MotorSportsOperation):
                     deviceOperationOptionComboBox.SelectedIndex = (int)DeviceOperationOptionIndex.MotorSports;
                     break;
-                case (DeviceOperationOption.DataLogger):
+                case (DeviceOperationOption.BlankDisplayOperation):
                     deviceOperationOptionComboBox.SelectedIndex = (int)DeviceOperationOptionIndex.DataLogger;
                     break;
                 default:
