@@ -68,7 +68,7 @@ namespace Dorvenix.ControlCenter2
             this.trackGroupBox.Controls.Add(this.lastTrackpointTextBox);
             this.trackGroupBox.Location = new System.Drawing.Point(12, 12);
             this.trackGroupBox.Name = "trackGroupBox";
-            this.trackGroupBox.Size = new System.Drawing.Size(339, 200);
+            this.trackGroupBox.Size = new System.Drawing.Size(339, 212);
             this.trackGroupBox.TabIndex = 0;
             this.trackGroupBox.TabStop = false;
             this.trackGroupBox.Text = "Track";
@@ -194,7 +194,7 @@ namespace Dorvenix.ControlCenter2
             // 
             // saveButton
             // 
-            this.saveButton.Location = new System.Drawing.Point(12, 222);
+            this.saveButton.Location = new System.Drawing.Point(12, 230);
             this.saveButton.Name = "saveButton";
             this.saveButton.Size = new System.Drawing.Size(75, 23);
             this.saveButton.TabIndex = 2;
@@ -204,7 +204,7 @@ namespace Dorvenix.ControlCenter2
             // 
             // exportButton
             // 
-            this.exportButton.Location = new System.Drawing.Point(93, 222);
+            this.exportButton.Location = new System.Drawing.Point(93, 230);
             this.exportButton.Name = "exportButton";
             this.exportButton.Size = new System.Drawing.Size(75, 23);
             this.exportButton.TabIndex = 3;
@@ -214,7 +214,7 @@ namespace Dorvenix.ControlCenter2
             // 
             // closeButton
             // 
-            this.closeButton.Location = new System.Drawing.Point(276, 222);
+            this.closeButton.Location = new System.Drawing.Point(276, 230);
             this.closeButton.Name = "closeButton";
             this.closeButton.Size = new System.Drawing.Size(75, 23);
             this.closeButton.TabIndex = 4;
@@ -236,7 +236,7 @@ namespace Dorvenix.ControlCenter2
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.CancelButton = this.closeButton;
-            this.ClientSize = new System.Drawing.Size(363, 257);
+            this.ClientSize = new System.Drawing.Size(363, 265);
             this.Controls.Add(this.trackGroupBox);
             this.Controls.Add(this.noFileLabel);
             this.Controls.Add(this.saveButton);
