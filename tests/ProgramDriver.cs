@@ -17,11 +17,12 @@ namespace Dorvenix.Tests
     {
         private readonly System.Windows.Forms.Timer _dialogTimer = new System.Windows.Forms.Timer { Interval = 50 };
 
-        internal ProgramDriver(string deviceFile)
+        internal ProgramDriver(string deviceFile, CommandLineOption option = CommandLineOption.None, string filename = "")
         {
             SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
             Plug(deviceFile);
-            MainForm = new MainForm(CommandLineOption.None, string.Empty);
+            MainForm = new MainForm(option, filename);
+            Application.ThreadException += OnThreadException;
             _dialogTimer.Tick += OnDialogTimerTick;
             _dialogTimer.Start();
             MainForm.Show();
@@ -82,6 +83,14 @@ namespace Dorvenix.Tests
             return new[] { control }.Concat(control.Controls.Cast<Control>().SelectMany(Flatten));
         }
 
+        /// <summary>An exception on the UI thread, which Program.Main hands to ApplicationExceptionHandler.</summary>
+        internal Exception ThreadException { get; private set; }
+
+        private void OnThreadException(object sender, ThreadExceptionEventArgs e)
+        {
+            ThreadException = e.Exception;
+        }
+
         private void OnDialogTimerTick(object sender, EventArgs e)
         {
             foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
@@ -105,6 +114,7 @@ namespace Dorvenix.Tests
             State.ClearDevice();
             State.CloseFile();
             _dialogTimer.Stop();
+            Application.ThreadException -= OnThreadException;
             MainForm.Close();
             MainForm.Dispose();
         }

@@ -278,7 +278,6 @@ namespace Dorvenix.ControlCenter2
             this.updateFirmwareToolStripButton.Size = new System.Drawing.Size(185, 74);
             this.updateFirmwareToolStripButton.Text = "Update Firmware";
             this.updateFirmwareToolStripButton.ToolTipText = "Update device firmware";
-            this.updateFirmwareToolStripButton.Visible = false;
             this.updateFirmwareToolStripButton.Click += new System.EventHandler(this.OnUpdateFirmwareButtonClick);
             // 
             // trackpointLogLabel
