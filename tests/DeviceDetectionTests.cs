@@ -38,8 +38,7 @@ namespace Dorvenix.Tests
                 Assert.True(tracks.Enabled);
 
                 // Unplugged: the window is idle again.
-                ProgramDriver.Plug(null);
-                program.WaitUntil(() => program.State.ConnectedDevice == null);
+                program.Unplug();
                 Assert.Equal(string.Empty, program.Control<TextBox>("modelTextBox").Text);
             }
         }

@@ -31,9 +31,8 @@ namespace Dorvenix.Tests
                 Assert.Equal("(no trackpoints available)", tracks.Items.Cast<string>().Single());
 
                 // The device, found again, has no logs left.
-                ProgramDriver.Plug(null);
-                program.WaitUntil(() => program.State.ConnectedDevice == null);
-                ProgramDriver.Plug("speedpuck-1.5.device");
+                program.Unplug();
+                program.Replug();
                 Assert.Empty(program.WaitForDevice().TrackpointLogs);
             }
         }

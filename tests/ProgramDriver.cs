@@ -15,12 +15,19 @@ namespace Dorvenix.Tests
     /// </summary>
     internal sealed class ProgramDriver : IDisposable
     {
+        private readonly string _deviceFile;
         private readonly System.Windows.Forms.Timer _dialogTimer = new System.Windows.Forms.Timer { Interval = 50 };
 
         internal ProgramDriver(string deviceFile, CommandLineOption option = CommandLineOption.None, string filename = "")
         {
             SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
-            Plug(deviceFile);
+            // A copy of its own: what a test writes to the device stays with that test.
+            if (deviceFile != null)
+            {
+                _deviceFile = System.IO.Path.GetTempFileName();
+                System.IO.File.Copy(DeviceFile(deviceFile), _deviceFile, true);
+            }
+            Replug();
             MainForm = new MainForm(option, filename);
             Application.ThreadException += OnThreadException;
             _dialogTimer.Tick += OnDialogTimerTick;
@@ -37,14 +44,22 @@ namespace Dorvenix.Tests
         /// <summary>Called with each modal dialog; its result closes the dialog.</summary>
         internal Func<Form, DialogResult> Answer { get; set; } = form => DialogResult.OK;
 
-        internal static string DeviceFile(string name)
+        private static string DeviceFile(string name)
         {
-            return name == null ? null : TrackFileTests.DataFile(System.IO.Path.Combine("devices", name));
+            return TrackFileTests.DataFile(System.IO.Path.Combine("devices", name));
         }
 
-        internal static void Plug(string deviceFile)
+        /// <summary>Unplugs the device and waits until the program is idle again.</summary>
+        internal void Unplug()
         {
-            Environment.SetEnvironmentVariable("FTD2XX_DEVICE", DeviceFile(deviceFile));
+            Environment.SetEnvironmentVariable("FTD2XX_DEVICE", null);
+            WaitUntil(() => State.ConnectedDevice == null);
+        }
+
+        /// <summary>Plugs the same device in again.</summary>
+        internal void Replug()
+        {
+            Environment.SetEnvironmentVariable("FTD2XX_DEVICE", _deviceFile);
         }
 
         internal void WaitUntil(Func<bool> condition, int milliseconds = 30000)
@@ -110,7 +125,7 @@ namespace Dorvenix.Tests
 
         public void Dispose()
         {
-            Plug(null);
+            Environment.SetEnvironmentVariable("FTD2XX_DEVICE", null);
             State.ClearDevice();
             State.CloseFile();
             _dialogTimer.Stop();
