@@ -21,12 +21,7 @@ namespace Dorvenix.Tests
         internal ProgramDriver(string deviceFile, CommandLineOption option = CommandLineOption.None, string filename = "")
         {
             SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
-            // A copy of its own: what a test writes to the device stays with that test.
-            if (deviceFile != null)
-            {
-                _deviceFile = System.IO.Path.GetTempFileName();
-                System.IO.File.Copy(DeviceFile(deviceFile), _deviceFile, true);
-            }
+            _deviceFile = deviceFile == null ? null : CopyDevice(deviceFile);
             Replug();
             MainForm = new MainForm(option, filename);
             Application.ThreadException += OnThreadException;
@@ -44,9 +39,15 @@ namespace Dorvenix.Tests
         /// <summary>Called with each modal dialog; its result closes the dialog.</summary>
         internal Func<Form, DialogResult> Answer { get; set; } = form => DialogResult.OK;
 
-        private static string DeviceFile(string name)
+        /// <summary>
+        /// A copy of the device file of its own, so that what a test writes to the device stays
+        /// with that test.
+        /// </summary>
+        internal static string CopyDevice(string name)
         {
-            return TrackFileTests.DataFile(System.IO.Path.Combine("devices", name));
+            string copy = System.IO.Path.GetTempFileName();
+            System.IO.File.Copy(TrackFileTests.DataFile(System.IO.Path.Combine("devices", name)), copy, true);
+            return copy;
         }
 
         /// <summary>Unplugs the device and waits until the program is idle again.</summary>
