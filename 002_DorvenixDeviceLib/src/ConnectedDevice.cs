@@ -424,8 +424,8 @@ namespace Dorvenix.DeviceLib
         }
 
         /// <summary>
-        /// The set minutes are listed, e.g. Sync1 with
-        /// Sync5 gives "sync at 1 | 5 min". If no minute flag is set, the text is "sync at  min".
+        /// The set minutes are listed, e.g. Sync1 with Sync5 gives "sync at 1 | 5 min". If no minute
+        /// flag is set, the text is "sync at  min".
         /// </summary>
         private string GetStartSequenceString(StartSequence startSequence)
         {
