@@ -9,11 +9,6 @@ namespace Dorvenix.Tests
 {
     public class DeviceSettingsTests
     {
-        private static T Find<T>(Form form, string name) where T : Control
-        {
-            return (T)form.Controls.Find(name, true).Single();
-        }
-
         /// <summary>
         /// Opens the settings form with Update Device Settings, lets change set it up and presses
         /// the button named, then reconnects the device and returns the settings read from it.
@@ -24,7 +19,7 @@ namespace Dorvenix.Tests
             program.Answer = form =>
             {
                 change(form);
-                Find<Button>(form, button).PerformClick();
+                ProgramDriver.Find<Button>(form, button).PerformClick();
                 answered = true;
                 return form.DialogResult;
             };
@@ -45,15 +40,15 @@ namespace Dorvenix.Tests
 
                 var settings = ChangeAndReconnect<FullDeviceSettings>(program, form =>
                 {
-                    Find<NumericUpDown>(form, "declinationNumericUpDown").Value = -12;
-                    Find<ComboBox>(form, "loggingRateComboBox").SelectedIndex = 2;
-                    Find<ComboBox>(form, "dampingComboBox").SelectedIndex = 8;
-                    Find<CheckBox>(form, "isBeepEnabledCheckBox").Checked = false;
-                    Find<CheckedListBox>(form, "modeEnableCheckedListBox").SetItemChecked(2, false);
-                    Find<CheckedListBox>(form, "StartSequenceCheckedListBox").SetItemChecked(8, true);
-                    Find<ComboBox>(form, "timerExpireModeComboBox").SelectedIndex = 5;
-                    Find<CheckBox>(form, "speedLockEnabledCheckBox").Checked = true;
-                    Find<NumericUpDown>(form, "speedLockValueNumericUpDown").Value = 12.5m;
+                    ProgramDriver.Find<NumericUpDown>(form, "declinationNumericUpDown").Value = -12;
+                    ProgramDriver.Find<ComboBox>(form, "loggingRateComboBox").SelectedIndex = 2;
+                    ProgramDriver.Find<ComboBox>(form, "dampingComboBox").SelectedIndex = 8;
+                    ProgramDriver.Find<CheckBox>(form, "isBeepEnabledCheckBox").Checked = false;
+                    ProgramDriver.Find<CheckedListBox>(form, "modeEnableCheckedListBox").SetItemChecked(2, false);
+                    ProgramDriver.Find<CheckedListBox>(form, "StartSequenceCheckedListBox").SetItemChecked(8, true);
+                    ProgramDriver.Find<ComboBox>(form, "timerExpireModeComboBox").SelectedIndex = 5;
+                    ProgramDriver.Find<CheckBox>(form, "speedLockEnabledCheckBox").Checked = true;
+                    ProgramDriver.Find<NumericUpDown>(form, "speedLockValueNumericUpDown").Value = 12.5m;
                 }, "okButton");
 
                 Assert.Equal(-12, settings.Declination);
@@ -78,12 +73,12 @@ namespace Dorvenix.Tests
                 Assert.Equal(6.0f, before.SpeedLockValue);
 
                 var settings = ChangeAndReconnect<BasicDeviceSettings>(program,
-                    form => Find<NumericUpDown>(form, "declinationNumericUpDown").Value = 30, "cancelButton");
+                    form => ProgramDriver.Find<NumericUpDown>(form, "declinationNumericUpDown").Value = 30, "cancelButton");
                 Assert.Equal(5, settings.Declination);
 
                 // Default resets the controls: no declination, knots, no speed lock at 2 knots.
                 settings = ChangeAndReconnect<BasicDeviceSettings>(program,
-                    form => Find<Button>(form, "defaultButton").PerformClick(), "okButton");
+                    form => ProgramDriver.Find<Button>(form, "defaultButton").PerformClick(), "okButton");
                 Assert.Equal(0, settings.Declination);
                 Assert.Equal(SpeedUnitOfMeasurement.Knots, settings.SpeedUnitOfMeasurement);
                 Assert.False(settings.IsSpeedLockEnabled);
@@ -91,9 +86,9 @@ namespace Dorvenix.Tests
 
                 settings = ChangeAndReconnect<BasicDeviceSettings>(program, form =>
                 {
-                    Find<ComboBox>(form, "speedUnitOfMeasurementComboBox").SelectedIndex = 3;
-                    Find<CheckBox>(form, "speedLockEnabledCheckBox").Checked = true;
-                    Find<NumericUpDown>(form, "speedLockValueNumericUpDown").Value = 7.5m;
+                    ProgramDriver.Find<ComboBox>(form, "speedUnitOfMeasurementComboBox").SelectedIndex = 3;
+                    ProgramDriver.Find<CheckBox>(form, "speedLockEnabledCheckBox").Checked = true;
+                    ProgramDriver.Find<NumericUpDown>(form, "speedLockValueNumericUpDown").Value = 7.5m;
                 }, "okButton");
                 Assert.Equal(SpeedUnitOfMeasurement.MetersPerSecond, settings.SpeedUnitOfMeasurement);
                 Assert.True(settings.IsSpeedLockEnabled);
@@ -111,13 +106,13 @@ namespace Dorvenix.Tests
 
                 var settings = ChangeAndReconnect<SpeedPuckDeviceSettings>(program, form =>
                 {
-                    Find<ComboBox>(form, "loggingRateComboBox").SelectedIndex = 0;
-                    Find<NumericUpDown>(form, "declinationNumericUpDown").Value = 20;
-                    Find<ComboBox>(form, "speedDampingComboBox").SelectedIndex = 7;
-                    Find<ComboBox>(form, "headingDampingComboBox").SelectedIndex = 0;
-                    Find<ComboBox>(form, "maxSpeedModeComboBox").SelectedIndex = 2;
-                    Find<ComboBox>(form, "barGraphOptionComboBox").SelectedIndex = 0;
-                    Find<ComboBox>(form, "deviceOperationOptionComboBox").SelectedIndex = 3;
+                    ProgramDriver.Find<ComboBox>(form, "loggingRateComboBox").SelectedIndex = 0;
+                    ProgramDriver.Find<NumericUpDown>(form, "declinationNumericUpDown").Value = 20;
+                    ProgramDriver.Find<ComboBox>(form, "speedDampingComboBox").SelectedIndex = 7;
+                    ProgramDriver.Find<ComboBox>(form, "headingDampingComboBox").SelectedIndex = 0;
+                    ProgramDriver.Find<ComboBox>(form, "maxSpeedModeComboBox").SelectedIndex = 2;
+                    ProgramDriver.Find<ComboBox>(form, "barGraphOptionComboBox").SelectedIndex = 0;
+                    ProgramDriver.Find<ComboBox>(form, "deviceOperationOptionComboBox").SelectedIndex = 3;
                 }, "okButton");
 
                 Assert.Equal(RecordMode.All, settings.RecordMode);

@@ -22,7 +22,7 @@ namespace Dorvenix.Tests
                 if (form is FileViewForm)
                 {
                     downloaded = program.State.DorvenixControlCenterFileWrapper.Trackpoints;
-                    saveEnabled = form.Controls.Find("saveButton", true).Single().Enabled;
+                    saveEnabled = ProgramDriver.Find<Button>(form, "saveButton").Enabled;
                 }
                 return DialogResult.Cancel;
             };

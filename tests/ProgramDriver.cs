@@ -85,7 +85,13 @@ namespace Dorvenix.Tests
 
         internal T Control<T>(string name) where T : Control
         {
-            return (T)MainForm.Controls.Find(name, true).Single();
+            return Find<T>(MainForm, name);
+        }
+
+        /// <summary>The control of that name anywhere in the form, such as a dialog's button.</summary>
+        internal static T Find<T>(Control parent, string name) where T : Control
+        {
+            return (T)parent.Controls.Find(name, true).Single();
         }
 
         internal ToolStripItem ToolStripItem(string name)
