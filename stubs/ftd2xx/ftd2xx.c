@@ -676,12 +676,12 @@ int FT_ListDevices(void *first, void *second, uint32_t flags)
     return status;
 }
 
-int FT_OpenEx(const char *serial, int32_t flags, int32_t *handle)
+/* The one device, found by its serial number (or, with none, as index 0); its handle is 1. */
+static int open_device(const char *serial, int32_t *handle)
 {
     int status = FT_DEVICE_NOT_FOUND;
-    (void)flags;
     LOCKED({
-        if (device_present() && !strcmp(serial, device.serial)) {
+        if (device_present() && (!serial || !strcmp(serial, device.serial))) {
             reset_connection();
             connection.open = 1;
             *handle = 1;
@@ -691,18 +691,15 @@ int FT_OpenEx(const char *serial, int32_t flags, int32_t *handle)
     return status;
 }
 
+int FT_OpenEx(const char *serial, int32_t flags, int32_t *handle)
+{
+    (void)flags;
+    return open_device(serial, handle);
+}
+
 int FT_Open(int32_t index, int32_t *handle)
 {
-    int status = FT_DEVICE_NOT_FOUND;
-    LOCKED({
-        if (index == 0 && device_present()) {
-            reset_connection();
-            connection.open = 1;
-            *handle = 1;
-            status = FT_OK;
-        }
-    });
-    return status;
+    return index == 0 ? open_device(NULL, handle) : FT_DEVICE_NOT_FOUND;
 }
 
 static int check(int32_t handle)
