@@ -5,6 +5,7 @@ using System.IO;
 using System.Linq;
 using System.Xml;
 using Dorvenix.CoreLib;
+using Dorvenix.SchemasLib;
 using Dorvenix.SchemasLib.UserInformation2_1;
 using Xunit;
 
@@ -44,6 +45,10 @@ namespace Dorvenix.Tests
             Assert.True(area.IsOnEdge(new Coordinates(50.2, 4.0)));
             var larger = area.AddMargin(1000);
             Assert.True(larger.Contains(area.NorthEastCorner) && larger.Contains(area.SouthWestCorner));
+            // A copy, and one with a margin, keep the maximum side length.
+            var small = new Area(new Coordinates(50.0, 4.0), 50);
+            Assert.Equal(50, new Area(small).MaxSideLengthInKm);
+            Assert.Equal(50, small.AddMargin(10).MaxSideLengthInKm);
 
             // One degree of latitude is about 111 km on any meridian.
             var south = new Coordinates(50.0, 4.0);
@@ -118,6 +123,7 @@ namespace Dorvenix.Tests
             File.WriteAllText(Path.Combine(directory, "race (1).gpx"), string.Empty);
             Assert.Equal(Path.Combine(directory, "race (2).gpx"), FileHelper.GenerateValidUniqueFilename("ra/ce.gpx", directory));
             Assert.Equal(Path.Combine(directory, "File.kml"), FileHelper.GenerateValidUniqueFilename("/.kml", directory));
+            Assert.Equal(Path.Combine(directory, "File"), FileHelper.GenerateValidUniqueFilename("/", directory));
             Assert.Throws<DirectoryNotFoundException>(() => FileHelper.GenerateValidUniqueFilename("a.gpx", Path.Combine(directory, "missing")));
         }
 
@@ -132,6 +138,7 @@ namespace Dorvenix.Tests
             TrackFileWrapper.ChangeMetadata(file, "Joe Bloggs", "Zephyr", "GBR 7", "Evening Race");
 
             var changed = TrackFileWrapper.Load(file);
+            Assert.False(changed.IsDirty);
             Assert.Equal("Joe Bloggs", changed.SailorName);
             Assert.Equal("Zephyr", changed.BoatName);
             Assert.Equal("GBR 7", changed.SailNo);
@@ -142,6 +149,14 @@ namespace Dorvenix.Tests
             Assert.Equal("DorvenixControlCenter", xml.DocumentElement.LocalName);
             Assert.Equal(3, Count(xml, "Trackpoint"));
             Assert.Equal(3, Count(xml, "MetadataTag"));
+            changed.SailorName = "Ann";
+            Assert.True(changed.IsDirty);
+
+            // A track that cannot be saved leaves the file as it was.
+            string empty = string.Join("\n", File.ReadAllLines(TrackFileTests.DataFile("track.vcc")).Where(l => !l.Contains("<Trackpoint ")));
+            File.WriteAllText(file, empty);
+            Assert.Throws<ArgumentException>(() => TrackFileWrapper.ChangeMetadata(file, "Ann", "Zephyr", "GBR 7", "Race"));
+            Assert.Equal(empty, File.ReadAllText(file));
         }
 
         [Fact]
@@ -150,7 +165,7 @@ namespace Dorvenix.Tests
             var bounds = new Area(new Coordinates(50, 4));
             bounds.Merge(new Coordinates(51, 5));
             var competitors = new List<Trackpoints> { Track("First", 5, 50.1), Track("Second", 4, 50.5) };
-            var legends = new StringCollection { "Windward", "Leeward" };
+            var legends = new StringCollection { "Windward & Start", "Leeward <2>" };
             var names = new StringCollection { "W", "L" };
             var marks = new List<Coordinates> { new Coordinates(50.9, 4.5), new Coordinates(50.2, 4.5) };
 
@@ -159,6 +174,7 @@ namespace Dorvenix.Tests
             Assert.Equal(2, Count(doc, "trk"));
             Assert.Equal(5, Count(doc, "trkpt"));
             Assert.Equal(2, Count(doc, "wpt"));
+            Assert.Equal("Leeward <2>", doc.SelectNodes("//*[local-name()='wpt']/*[local-name()='name']")[1].InnerText);
             var boundsElement = (XmlElement)doc.SelectSingleNode("//*[local-name()='bounds']");
             Assert.Equal("50", boundsElement.GetAttribute("minlat"));
             Assert.Equal("5", boundsElement.GetAttribute("maxlon"));
@@ -166,6 +182,13 @@ namespace Dorvenix.Tests
             // Mark lists of different lengths are left out.
             names.RemoveAt(1);
             Assert.Equal(0, Count(GpxExportHelper.Export("Race", bounds, competitors, 1, legends, names, marks), "wpt"));
+
+            // GPX 1.1 keeps the bounds in its metadata; a route name is text too.
+            var gpx11 = new GpxWriter(GpxWriter.GpxVersion.Version1_1, "Race", 50, 4, 51, 5);
+            gpx11.WriteRoute("Start & Finish");
+            Assert.Equal("metadata", gpx11.Document.SelectSingleNode("//*[local-name()='bounds']").ParentNode.LocalName);
+            Assert.Equal("Start & Finish", gpx11.Document.SelectSingleNode("//*[local-name()='rte']/*[local-name()='name']").InnerText);
+            Assert.True(SchemaHelper.Validate(gpx11.Document));
         }
     }
 }

@@ -7,6 +7,8 @@ using Dorvenix.DeviceLib;
 using Dorvenix.FirmwareLib;
 using Dorvenix.FirmwareLib.Generation2;
 using Dorvenix.FtdiLib;
+using NLog;
+using NLog.Targets;
 using Xunit;
 using Connection = Dorvenix.FirmwareLib.Connection;
 using Record = Dorvenix.FirmwareLib.Record;
@@ -121,6 +123,50 @@ namespace Dorvenix.Tests
                 Assert.Equal(51.5f, read.Single().Latitude);
                 Assert.Equal(-0.25f, read.Single().Longitude);
             }
+        }
+
+        [Fact]
+        public void FtdiCallsKeepToTheirBuffersAndFieldsAndAReplugDuringTheDeviceList()
+        {
+            // Another FTDI device, whose description is longer than 16 characters.
+            string other = Path.GetTempFileName();
+            File.WriteAllText(other, "type speedpuck\nserial OTHER1\ndescription USB <-> Serial Converter Cable\n");
+            Environment.SetEnvironmentVariable("FTD2XX_DEVICE", other);
+            Assert.Equal("USB <-> Serial Converter Cable", Device.GetDeviceDescription(0));
+
+            var memory = new MemoryTarget { Name = "pid", Layout = "${message}" };
+            LogManager.Configuration.AddRuleForOneLevel(LogLevel.Info, memory);
+            LogManager.ReconfigExistingLoggers();
+            Device.GetPid(0);
+            LogManager.Configuration.RemoveTarget("pid");
+            LogManager.ReconfigExistingLoggers();
+            Assert.Equal(new[] { "Device serial No: OTHER1", "Device description: USB <-> Serial Converter Cable" }, memory.Logs);
+
+            // A text longer than its fixed field is cut to it: 16 characters of 4 bytes.
+            int handle = Device.OpenDeviceBySerialNo("OTHER1", 500, 500);
+            var writer = new FtdiWriter(handle);
+            writer.Write("Jonathan Alexander", 16);
+            Assert.Equal(64, writer.Position);
+            Device.Close(handle);
+
+            // The other device is plugged in while the device list is walked.
+            Environment.SetEnvironmentVariable("FTD2XX_DEVICE", ProgramDriver.CopyDevice("speedpuck-1.5.device"));
+            ConnectedFtdiDevices.Instance.Refresh();
+            var devices = ConnectedFtdiDevices.Instance.GetEnumerator();
+            Environment.SetEnvironmentVariable("FTD2XX_DEVICE", other);
+            ConnectedFtdiDevices.Instance.Refresh();
+            Assert.True(devices.MoveNext());
+            Assert.Equal("PUCK15", devices.Current.SerialNo);
+        }
+
+        [Fact]
+        public void FlashRecordsAreCountedRoundTheEndOfMemory()
+        {
+            // 16 pages of 256 bytes, 8 records of 32 bytes a page.
+            var flash = new FlashMemory(4096, 1024, 256, 0);
+            Assert.Equal(1, flash.NumRecordsBetweenAddresses(32, 864, 864));
+            // The last record just below the first on the same page: all the way round.
+            Assert.Equal(16 * 8, flash.NumRecordsBetweenAddresses(32, 3 * 256 + 96, 3 * 256 + 64));
         }
 
         [Fact]

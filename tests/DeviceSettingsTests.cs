@@ -104,6 +104,35 @@ namespace Dorvenix.Tests
                 var before = (SpeedPuckDeviceSettings)program.WaitForDevice().DeviceSettings;
                 Assert.Equal(MaxSpeedMode.ShowTenSecondAverage, before.MaxSpeedMode);
 
+                // OK with a setting left without a choice: the user is told, the dialog stays open
+                // and the settings are left as they were.
+                int declination = before.Declination;
+                int step = 0;
+                var afterOk = DialogResult.OK;
+                program.Answer = form =>
+                {
+                    if (!(form is ControlCenter2.SpeedPuckDeviceSettingsForm))
+                        return DialogResult.OK;
+                    if (step == 0)
+                    {
+                        step = 1;
+                        ProgramDriver.Find<NumericUpDown>(form, "declinationNumericUpDown").Value = declination + 10;
+                        ProgramDriver.Find<ComboBox>(form, "speedDampingComboBox").SelectedIndex = -1;
+                        // Clicked once this answer is given, so that its message box is answered too.
+                        form.BeginInvoke((Action)(() =>
+                        {
+                            ProgramDriver.Find<Button>(form, "okButton").PerformClick();
+                            afterOk = form.DialogResult;
+                            step = 2;
+                        }));
+                    }
+                    return step == 2 ? DialogResult.Cancel : form.DialogResult;
+                };
+                program.ToolStripItem("updateDeviceSettingsToolStripButton").PerformClick();
+                Assert.Equal(DialogResult.None, afterOk);
+                Assert.Contains(program.Dialogs, d => d.Contains("Error occurs while device settings are written"));
+                Assert.Equal(declination, before.Declination);
+
                 var settings = ChangeAndReconnect<SpeedPuckDeviceSettings>(program, form =>
                 {
                     ProgramDriver.Find<ComboBox>(form, "loggingRateComboBox").SelectedIndex = 0;

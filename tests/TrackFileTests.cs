@@ -75,10 +75,21 @@ namespace Dorvenix.Tests
             var reopened = programState.DorvenixControlCenterFileWrapper;
             Assert.Equal("dorvenix-saved", programState.FileDisplayName);
             Assert.Equal("Aurora", reopened.BoatName);
+            Assert.Equal("SIM00001", reopened.SerialNo);
             Assert.Equal(2, reopened.Trackpoints.Count);
             Assert.Equal(start.AddSeconds(1), reopened.Trackpoints.To);
             Assert.Equal(37.7755, reopened.Trackpoints[1].Position.Latitude, 6);
             Assert.Equal(5.3f, reopened.Trackpoints[1].Speed);
+        }
+
+        [Fact]
+        public void EveryFileTypeHasADialogFilter()
+        {
+            foreach (SupportedFile type in Enum.GetValues(typeof(SupportedFile)))
+            {
+                Assert.Contains("|", FileExtensionHelper.GetFilterString(type));
+            }
+            Assert.Equal("Dorvenix Library File (*.xml)|*.xml", FileExtensionHelper.GetFilterString(SupportedFile.Library));
         }
 
         [Fact]

@@ -25,9 +25,9 @@ namespace Dorvenix.CoreLib
 
         /// <summary>
         /// Copies an area by starting at its south-west corner and merging the north-east one; the
-        /// new area shares no corner objects with the source.
+        /// new area shares no corner objects with the source, and keeps its maximum side length.
         /// </summary>
-        public Area(Area initialArea) : this(initialArea.SouthWestCorner)
+        public Area(Area initialArea) : this(initialArea.SouthWestCorner, initialArea.MaxSideLengthInKm)
         {
             Merge(initialArea.NorthEastCorner);
         }
@@ -138,7 +138,7 @@ namespace Dorvenix.CoreLib
         {
             var nwCorner = NorthWestCorner.GetCoordinatesAtOffset(-1*margin, margin);
             var seCorner = SouthEastCorner.GetCoordinatesAtOffset(margin, -1*margin);
-            var resultArea = new Area(nwCorner);
+            var resultArea = new Area(nwCorner, MaxSideLengthInKm);
             resultArea.Merge(seCorner);
             return resultArea;
         }

@@ -17,8 +17,8 @@ namespace Dorvenix.CoreLib
         public static string GenerateValidUniqueFilename(string baseFilename, string directoryPath)
         {
             baseFilename = RemoveInvalidFilenameCharacters(baseFilename);
-            string extension = new FileInfo(baseFilename).Extension;
-            string filename = baseFilename.Remove(baseFilename.Length - extension.Length);
+            string extension = Path.GetExtension(baseFilename);
+            string filename = baseFilename.Substring(0, baseFilename.Length - extension.Length);
             if(string.IsNullOrEmpty(filename))
             {
                 // A name that is empty after stripping, or only an extension, becomes "File".

@@ -8,12 +8,20 @@ namespace Dorvenix.CoreLib {
 	/// A wrapper around objects representing data and functionality at the file level.
 	/// </summary>
 	public class TrackFileWrapper : ISaveable {
-		public string SailorName { get; set; }
-		public string BoatName { get; set; }
-		public string SailNo { get; set; }
-		public string SerialNo { get; set; }
-		public UserInformation UserInformation { get; set; }
-		public Trackpoints Trackpoints { get; set; }
+		private string _sailorName;
+		private string _boatName;
+		private string _sailNo;
+		private string _serialNo;
+		private UserInformation _userInformation;
+		private Trackpoints _trackpoints;
+
+		// Each setter marks the wrapper dirty, as what it sets is written by Save.
+		public string SailorName { get { return _sailorName; } set { _sailorName = value; IsDirty = true; } }
+		public string BoatName { get { return _boatName; } set { _boatName = value; IsDirty = true; } }
+		public string SailNo { get { return _sailNo; } set { _sailNo = value; IsDirty = true; } }
+		public string SerialNo { get { return _serialNo; } set { _serialNo = value; IsDirty = true; } }
+		public UserInformation UserInformation { get { return _userInformation; } set { _userInformation = value; IsDirty = true; } }
+		public Trackpoints Trackpoints { get { return _trackpoints; } set { _trackpoints = value; IsDirty = true; } }
 
 		public bool IsDirty { get; private set; }
 
@@ -52,13 +60,12 @@ namespace Dorvenix.CoreLib {
 			string sailorName;
 			string boatName;
 			string sailNo;
-			string serialNo = string.Empty;
-			// Metadata tags take priority; only when none exist are names derived from the sailor,
-			// boat and device sections, which is also the only path that reads a serial number.
+			string serialNo;
+			// The serial number always comes from the device section. Metadata tags take priority
+			// for the names; only when none exist are they derived from the sailor and boat sections.
+			DeriveMetaData(vccFile.CapturedTrack, out sailorName, out boatName, out sailNo, out serialNo);
 			if (vccFile.MetadataTags != null && vccFile.MetadataTags.Count > 0) {
 				ReadFromMetaDataTags(vccFile.MetadataTags, out sailorName, out boatName, out sailNo);
-			} else {
-				DeriveMetaData(vccFile.CapturedTrack, out sailorName, out boatName, out sailNo, out serialNo);
 			}
 			return new TrackFileWrapper(sailorName, boatName, sailNo, serialNo, userInformation, trackpoints, false);
 		}
@@ -211,8 +218,8 @@ namespace Dorvenix.CoreLib {
 				throw new ApplicationException("Track file is read-only.");
 			}
 			TrackFileWrapper lgf;
-			// The read stream is closed before the file is reopened with Create, which truncates
-			// it; a failure while saving can leave the file empty.
+			// The read stream is closed before the file is written again. The track is converted
+			// in memory first, so a track that cannot be saved leaves the file as it was.
 			using (var fs = fileInfo.OpenRead()) {
 				lgf = Load(fs);
 			}
@@ -221,9 +228,9 @@ namespace Dorvenix.CoreLib {
 			lgf.SailNo = sailNo;
 			lgf.Trackpoints.Name = trackTitle;
 
-			using (var fs = fileInfo.Open(FileMode.Create)) {
-				lgf.Save(fs);
-			}
+			var converted = new MemoryStream();
+			lgf.Save(converted);
+			File.WriteAllBytes(filename, converted.ToArray());
 		}
 	}
 }

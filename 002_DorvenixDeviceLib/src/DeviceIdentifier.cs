@@ -225,13 +225,13 @@ namespace Dorvenix.DeviceLib
         
         public static DeviceIdentifiers CreateFromFile(Stream s)
         {
-            // Checked before the using block, so an empty stream is left open by this throw.
-            if (s.Length == 0)
-                throw new ArgumentException("Cannot create device identifiers from empty stream.");
-            
-            // The stream is disposed here even on success; callers cannot reuse it.
+            // The stream is disposed here even on success or when it is empty; callers cannot
+            // reuse it.
             using (s)
             {
+                if (s.Length == 0)
+                    throw new ArgumentException("Cannot create device identifiers from empty stream.");
+
                 return CreateFromFile(
                     FileHelper.GetFile<DeviceIdentifiers1_0.DeviceIdentifiers>(s)
                 );

@@ -172,9 +172,11 @@ namespace Dorvenix.DeviceLib
 			var results = new Trackpoints( DateTime.Now );
 			using ( Command command = conn.GetCommand( CommandType.ReadTrackpoints ) )
 			{
-				RecordReader rr = command.ExecuteReader();
-				while ( rr.Read() )
-					ProcessTrackpointRecord( timePeriodToDownload, results, rr.CurrentRecord );
+				using ( RecordReader rr = command.ExecuteReader() )
+				{
+					while ( rr.Read() )
+						ProcessTrackpointRecord( timePeriodToDownload, results, rr.CurrentRecord );
+				}
 			}
 
 			SetDownloadResult( e, cd, results );

@@ -114,7 +114,9 @@ namespace Dorvenix.SchemasLib
             boundsElement.SetAttribute("maxlat", XmlConvert.ToString(maxLatitude));
             boundsElement.SetAttribute("maxlon", XmlConvert.ToString(maxLongitude));
 
-            document.DocumentElement.AppendChild(boundsElement);
+            // GPX 1.1 keeps the bounds inside the metadata element, GPX 1.0 directly under gpx.
+            XmlNode boundsParent = version == GpxVersion.Version1_1 ? document.DocumentElement.FirstChild : document.DocumentElement;
+            boundsParent.AppendChild(boundsElement);
         }
 
         public XmlDocument Document
@@ -158,13 +160,12 @@ namespace Dorvenix.SchemasLib
             }
 
             XmlElement nameElement = document.CreateElement("name", gpxNamespace);
-            // InnerXml parses the text as markup, so names containing '<' or '&' are read as XML
-            // here, unlike track names, which are escaped first.
-            nameElement.InnerXml = name;
+            // InnerText escapes the text, so names containing '<' or '&' are written as text.
+            nameElement.InnerText = name;
             wptElement.AppendChild(nameElement);
 
             XmlElement descriptionElement = document.CreateElement("desc", gpxNamespace);
-            descriptionElement.InnerXml = description;
+            descriptionElement.InnerText = description;
             wptElement.AppendChild(descriptionElement);
 
             document.DocumentElement.AppendChild(wptElement);
@@ -178,7 +179,7 @@ namespace Dorvenix.SchemasLib
             XmlElement routeElement = document.CreateElement("rte", gpxNamespace);
 
             XmlElement nameElement = document.CreateElement("name", gpxNamespace);
-            nameElement.InnerXml = name;
+            nameElement.InnerText = name;
             routeElement.AppendChild(nameElement); 
             
             document.DocumentElement.AppendChild(routeElement);

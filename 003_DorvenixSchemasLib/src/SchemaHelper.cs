@@ -92,8 +92,8 @@ namespace Dorvenix.SchemasLib
 
         public static void ThrowValidationExceptionEventHandler(object sender, ValidationEventArgs e)
         {
-            // Validation warnings usually carry no exception and are ignored here.
-            if (e.Exception != null)
+            // Validation warnings carry an exception too, so only errors are thrown.
+            if (e.Severity == XmlSeverityType.Error && e.Exception != null)
             {
                 throw e.Exception;
             }

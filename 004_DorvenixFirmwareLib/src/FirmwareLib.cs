@@ -159,8 +159,12 @@ namespace Dorvenix.FirmwareLib {
             // Counts pages from first to last going forward and wrapping past the end of flash, so
             // a last page below the first still gives a positive distance. Example: 16 pages,
             // first on page 14, last on page 1 gives (1 - 14 + 16) % 16 = 3 pages between, 4
-            // including both ends.
+            // including both ends. A last record below the first on the same page has wrapped
+            // all the way round, so the distance is every page.
             int numPagesBetweenFirstLast = ( ( last.PageIndex - first.PageIndex ) + numPages ) % numPages;
+            if( numPagesBetweenFirstLast == 0 && last.AddressWithinPage < first.AddressWithinPage ) {
+                numPagesBetweenFirstLast = numPages;
+            }
             int numPagesIncludingFirstLast = numPagesBetweenFirstLast + 1;
 
             int numRecordsPerPage = PageSize / recordSize;
@@ -585,17 +589,22 @@ namespace Dorvenix.FirmwareLib {
         }
 
         /// <summary>
-        /// Purges the buffers before closing the handle, so unread device data is dropped. Calling
-        /// Close when the connection is not open throws ConnectionException.
+        /// Purges the buffers before closing the handle, so unread device data is dropped. The
+        /// handle is closed even when the purge fails. Calling Close when the connection is not
+        /// open throws ConnectionException.
         /// </summary>
         public void Close() {
             StopIfNotConnected();
             ++Debug.IndentLevel;
             LogService.Trace( string.Format( "Closing serial no. {0}.", SerialNo ) );
-            PurgeBuffers();
-            Device.Close( DeviceHandle );
-            IsOpen = false;
-            --Debug.IndentLevel;
+            try {
+                PurgeBuffers();
+            }
+            finally {
+                Device.Close( DeviceHandle );
+                IsOpen = false;
+                --Debug.IndentLevel;
+            }
         }
 
         public bool CheckIfPowered() {

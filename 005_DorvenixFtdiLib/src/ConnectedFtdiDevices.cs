@@ -251,9 +251,11 @@ namespace Dorvenix.FtdiLib
             {
                 throw new InvalidOperationException(DriverBusyMessage);
             }
+            // The enumerator walks a copy taken under the lock, so a Refresh on another thread
+            // cannot change the devices while they are enumerated.
             lock (_connectedDevices)
             {
-                return _connectedDevices.Values.GetEnumerator();
+                return new List<ConnectedFtdiDevice>(_connectedDevices.Values).GetEnumerator();
             }
         }
 
@@ -263,9 +265,11 @@ namespace Dorvenix.FtdiLib
             {
                 throw new InvalidOperationException(DriverBusyMessage);
             }
+            // The enumerator walks a copy taken under the lock, so a Refresh on another thread
+            // cannot change the devices while they are enumerated.
             lock (_connectedDevices)
             {
-                return _connectedDevices.Values.GetEnumerator();
+                return new List<ConnectedFtdiDevice>(_connectedDevices.Values).GetEnumerator();
             }
         }
 

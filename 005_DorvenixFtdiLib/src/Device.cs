@@ -114,8 +114,8 @@ namespace Dorvenix.FtdiLib
             out uint numBytesInTxQueue, out uint eventDWord);
 
         [DllImport("FTD2XX.DLL", EntryPoint = "FT_GetDeviceInfo")]
-        private static extern ReturnCode FT_GetDeviceInfo(int deviceHandle, out int deviceType,
-            out int pucSerialNoPointer, out int pucDescriptionPointer, out byte dummy);
+        private static extern ReturnCode FT_GetDeviceInfo(int deviceHandle, out int deviceType, out int deviceId,
+            StringBuilder serialNo, StringBuilder description, IntPtr dummy);
 
         #endregion Wrapped unmanaged FTDI functions
 
@@ -164,7 +164,8 @@ namespace Dorvenix.FtdiLib
         /// <returns>The device description.</returns>
         public static string GetDeviceDescription(int deviceIndex)
         {
-            var deviceDescription = new StringBuilder();
+            // The driver writes descriptions of up to 64 characters, more than the default capacity.
+            var deviceDescription = new StringBuilder(64);
             if (FT_ListDevices(deviceIndex, deviceDescription, ListOption.ListByDescription | ListOption.ListByIndex) ==
                 ReturnCode.Ok)
             {
@@ -328,34 +329,44 @@ namespace Dorvenix.FtdiLib
                     $"Failed to open device from serial no {serialNo}. Error code: {status}");
             }
 
-            // Reset and purge run before configuration so stale bytes from an earlier session are
-            // not read as replies.
-            status = FT_ResetDevice(newDeviceHandle);
-            if (status != ReturnCode.Ok)
+            // A step that fails after the open closes the new handle, so the device can be opened
+            // again.
+            try
             {
-                throw new DeviceException(nameof(FT_ResetDevice));
-            }
+                // Reset and purge run before configuration so stale bytes from an earlier session are
+                // not read as replies.
+                status = FT_ResetDevice(newDeviceHandle);
+                if (status != ReturnCode.Ok)
+                {
+                    throw new DeviceException(nameof(FT_ResetDevice));
+                }
 
-            PurgeBuffers(newDeviceHandle);
+                PurgeBuffers(newDeviceHandle);
 
-            status = FT_SetBaudRate(newDeviceHandle, BaudRate.Rate115200);
-            if (status != ReturnCode.Ok)
-            {
-                throw new DeviceException(nameof(FT_SetBaudRate));
+                status = FT_SetBaudRate(newDeviceHandle, BaudRate.Rate115200);
+                if (status != ReturnCode.Ok)
+                {
+                    throw new DeviceException(nameof(FT_SetBaudRate));
+                }
+                // The line is set to 8 data bits, 1 stop bit and no parity at 115200 baud; the device
+                // must use the same settings.
+                status = FT_SetDataCharacteristics(newDeviceHandle, FtDataBits8, (byte)FtStopBits1, (byte)FtParityNone);
+                if (status != ReturnCode.Ok)
+                {
+                    throw new DeviceException(nameof(FT_SetDataCharacteristics));
+                }
+                // Both timeouts are passed to the driver as given and bound how long ReadBytes and
+                // WriteBytes can block.
+                status = FT_SetTimeouts(newDeviceHandle, readTimeout, writeTimeout);
+                if (status != ReturnCode.Ok)
+                {
+                    throw new DeviceException(nameof(FT_SetTimeouts));
+                }
             }
-            // The line is set to 8 data bits, 1 stop bit and no parity at 115200 baud; the device
-            // must use the same settings.
-            status = FT_SetDataCharacteristics(newDeviceHandle, FtDataBits8, (byte)FtStopBits1, (byte)FtParityNone);
-            if (status != ReturnCode.Ok)
+            catch
             {
-                throw new DeviceException(nameof(FT_SetDataCharacteristics));
-            }
-            // Both timeouts are passed to the driver as given and bound how long ReadBytes and
-            // WriteBytes can block.
-            status = FT_SetTimeouts(newDeviceHandle, readTimeout, writeTimeout);
-            if (status != ReturnCode.Ok)
-            {
-                throw new DeviceException(nameof(FT_SetTimeouts));
+                FT_Close(newDeviceHandle);
+                throw;
             }
 
             // The caller owns this handle and must pass it to Close.
@@ -455,19 +466,18 @@ namespace Dorvenix.FtdiLib
                 }
 
                 int deviceType;
-                int pucSerialNoPointer;
-                int pucDescriptionPointer;
-                byte dummy;
-                // The return code is not checked. The pointer outputs are logged as raw integers,
-                // not as strings.
-                FT_GetDeviceInfo(deviceHandle, out deviceType, out pucSerialNoPointer, out pucDescriptionPointer,
-                    out dummy);
+                int deviceId;
+                var serialNo = new StringBuilder(16);
+                var description = new StringBuilder(64);
+                // The return code is not checked. The driver writes the serial no and description
+                // into the buffers.
+                FT_GetDeviceInfo(deviceHandle, out deviceType, out deviceId, serialNo, description, IntPtr.Zero);
 
-                LogService.Trace($"Device serial No: {pucSerialNoPointer}");
-                LogService.Info($"Device serial No: {pucSerialNoPointer}");
+                LogService.Trace($"Device serial No: {serialNo}");
+                LogService.Info($"Device serial No: {serialNo}");
 
-                LogService.Trace($"Device description: {pucDescriptionPointer}");
-                LogService.Info($"Device description: {pucDescriptionPointer}");
+                LogService.Trace($"Device description: {description}");
+                LogService.Info($"Device description: {description}");
             }
             finally
             {

@@ -73,14 +73,14 @@ namespace Dorvenix.FtdiLib
         }
 
         /// <summary>
-        /// Writes a string to the device as UTF-32, padded with spaces to at least the given length.
+        /// Writes a string to the device as UTF-32, padded with spaces or cut to the given length.
         /// </summary>
         /// <param name="value">Value.</param>
         public void Write(string value, int length)
         {
-            // UTF-32 uses 4 bytes per character, so the byte count is four times the padded
-            // length. PadRight never truncates, so longer strings are written whole.
-            DoWrite(Encoding.UTF32.GetBytes(value.PadRight(length)));
+            // UTF-32 uses 4 bytes per character, so the byte count is four times the length. A
+            // longer string is cut, so the fields after it stay in place.
+            DoWrite(Encoding.UTF32.GetBytes(value.PadRight(length).Substring(0, length)));
         }
 
         /// <summary>

@@ -83,6 +83,8 @@ namespace Dorvenix.ControlCenter2 {
                     return "GPS Action Replay File";
                 case SupportedFile.KeyholeMarkupLanguage:
                     return "Google Earth File";
+                case SupportedFile.Library:
+                    return "Dorvenix Library File";
                 case SupportedFile.AllFiles:
                     return "All Files";
             }

@@ -65,24 +65,32 @@ namespace Dorvenix.ControlCenter2
         /// <summary>
         /// Copies every control into the connected device's settings object in place. Disabled
         /// controls are copied too, so fields hidden by the operating mode still keep and send
-        /// their last value. If a combo box has no selection (-1), its Get method throws partway
-        /// through. Fields assigned before that one keep their new values, and OnOkButtonClick only
-        /// logs the exception, so nothing is sent.
+        /// their last value. If a combo box has no selection (-1), its Get method throws before
+        /// any field is assigned, and OnOkButtonClick tells the user, so nothing is sent.
         /// </summary>
         private void UpdateDevice()
         {
             SpeedPuckDeviceSettings deviceSettings = (SpeedPuckDeviceSettings)_programState.ConnectedDevice.DeviceSettings;
 
-            deviceSettings.RecordMode = GetRecordMode();
+            // Every combo box is read before the first field is stored.
+            RecordMode recordMode = GetRecordMode();
+            SpeedUnitOfMeasurement speedUnitOfMeasurement = GetSpeedUnitOfMeasurement();
+            DampingOption speedDamping = GetSpeedDampingOption();
+            DampingOption headingDamping = GetHeadingDampingOption();
+            MaxSpeedMode maxSpeedMode = GetMaxSpeedMode();
+            BarGraphOption barGraphOption = GetBarGraphOption();
+            DeviceOperationOption deviceOperationOption = GetDeviceOperationOption();
+
+            deviceSettings.RecordMode = recordMode;
             // DecimalPlaces is left at its default of 0, so the cast drops no fraction. For
             // example, 12 E is stored as 12 and 7 W as -7.
             deviceSettings.Declination = (int)declinationNumericUpDown.Value;
-            deviceSettings.SpeedUnitOfMeasurement = GetSpeedUnitOfMeasurement();
-            deviceSettings.SpeedDamping = GetSpeedDampingOption();
-            deviceSettings.HeadingDamping = GetHeadingDampingOption();
-            deviceSettings.MaxSpeedMode = GetMaxSpeedMode();
-            deviceSettings.BarGraphOption = GetBarGraphOption();
-            deviceSettings.DeviceOperationOption = GetDeviceOperationOption();
+            deviceSettings.SpeedUnitOfMeasurement = speedUnitOfMeasurement;
+            deviceSettings.SpeedDamping = speedDamping;
+            deviceSettings.HeadingDamping = headingDamping;
+            deviceSettings.MaxSpeedMode = maxSpeedMode;
+            deviceSettings.BarGraphOption = barGraphOption;
+            deviceSettings.DeviceOperationOption = deviceOperationOption;
         }
 
         #region Get/Set device setting
@@ -470,7 +478,8 @@ namespace Dorvenix.ControlCenter2
                     new WriteDeviceSettingsCommandParameters();
 
                 // The cast throws InvalidCastException if the connected device's settings are not
-                // SpeedPuckDeviceSettings. The catch below only logs it, so nothing is sent.
+                // SpeedPuckDeviceSettings. The catch below logs it and tells the user, so nothing
+                // is sent.
                 DeviceSettingsRecord deviceSettingRecord =
                     ((SpeedPuckDeviceSettings)_programState.ConnectedDevice.DeviceSettings).GetRecord();
 
@@ -500,6 +509,10 @@ namespace Dorvenix.ControlCenter2
             catch (Exception exception)
             {
                 _logService.Error(exception, "SpeedPuckDeviceSettings.OnOkButtonClick() error");
+
+                // Nothing was sent: the dialog stays open, so the user can correct the settings.
+                MessageBox.Show("Error occurs while device settings are written, see details in error log");
+                DialogResult = DialogResult.None;
             }
         }
 

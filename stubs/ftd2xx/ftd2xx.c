@@ -44,7 +44,7 @@ static struct {
     char path[4096];
     struct stat file;
     enum device_type type;
-    char serial[17], description[17];
+    char serial[17], description[65];
     int major, minor, option, bootloader;
     uint8_t settings[17];
     int settings_length;
@@ -804,9 +804,17 @@ int FT_SetTimeouts(int32_t handle, int32_t read, int32_t write) { (void)read; (v
 int FT_SetRts(int32_t handle) { return check(handle); }
 int FT_ClrRts(int32_t handle) { return check(handle); }
 
-int FT_GetDeviceInfo(int32_t handle, int32_t *type, int32_t *serial, int32_t *description, uint8_t *dummy)
+/* An FT232R with FTDI's own vendor and product id (0403:6001), and the device's serial and description. */
+int FT_GetDeviceInfo(int32_t handle, int32_t *type, int32_t *id, char *serial, char *description, void *dummy)
 {
-    *type = *serial = *description = 0;
-    *dummy = 0;
-    return check(handle);
+    int status;
+    (void)dummy;
+    LOCKED({
+        status = check(handle);
+        *type = 5;
+        *id = 0x04036001;
+        strcpy(serial, device.serial);
+        strcpy(description, device.description);
+    });
+    return status;
 }

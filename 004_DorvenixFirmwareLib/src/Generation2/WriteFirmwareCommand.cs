@@ -28,9 +28,17 @@ namespace Dorvenix.FirmwareLib.Generation2
             this.Connection.SendCharacter(CommandSignal);
             // Stops if the device does not respond within 500 ms, before any firmware is sent.
             this.Connection.StopIfNoResponse(500);
-            // Progress from the parameters is forwarded as this command's progress.
+            // Progress from the parameters is forwarded as this command's progress while they are
+            // sent.
             Parameters.ProgressChanged += OnProgressChanged;
-            Parameters.Send(Connection);
+            try
+            {
+                Parameters.Send(Connection);
+            }
+            finally
+            {
+                Parameters.ProgressChanged -= OnProgressChanged;
+            }
             // Waits 5 s after the last line before returning.
             System.Threading.Thread.Sleep(5000);
             return;

@@ -342,8 +342,14 @@ namespace Dorvenix.FirmwareLib.Generation2.SC1
             try
             {
                 // The legacy record holds a single byte code rather than a major/minor pair. Only
-                // codes 2 and 6 are mapped.
-                byte legacyDeviceSoftwareVersionNo = ReadLegacyUserInformationRecord().FirmwareVersionNo;
+                // codes 2 and 6 are mapped. No readable record is no answer to the legacy command,
+                // like a timeout, so the newer query is tried instead.
+                Firmware2_0.UserInformationRecord legacyRecord = ReadLegacyUserInformationRecord();
+                if (legacyRecord == null)
+                {
+                    throw new TimeoutException("No legacy user information record was read.");
+                }
+                byte legacyDeviceSoftwareVersionNo = legacyRecord.FirmwareVersionNo;
                 switch (legacyDeviceSoftwareVersionNo)
                 {
                     case 2: // Firmware version 1.0

@@ -49,6 +49,10 @@ namespace Dorvenix.FirmwareLib.Generation2.SC1.Firmware2_0
             Connection.WaitForDeviceToWrite(WaitForWriteTimeout);
 
             TrackpointsHeaderRecord trackpointsHeader = Connection.ReadRecord<TrackpointsHeaderRecord>();
+            if (trackpointsHeader == null)
+            {
+                throw new ConnectionException("Header record for trackpoints could not be read");
+            }
             if (trackpointsHeader.NumTrackpoints != numTrackpoints)
             {
                 throw new InvalidDataException("Number of trackpoints in the header record does not match the number for this log.");
