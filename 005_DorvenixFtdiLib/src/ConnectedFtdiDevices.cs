@@ -261,16 +261,7 @@ namespace Dorvenix.FtdiLib
 
         IEnumerator IEnumerable.GetEnumerator()
         {
-            if (IsFtdiDriverBusy)
-            {
-                throw new InvalidOperationException(DriverBusyMessage);
-            }
-            // The enumerator walks a copy taken under the lock, so a Refresh on another thread
-            // cannot change the devices while they are enumerated.
-            lock (_connectedDevices)
-            {
-                return new List<ConnectedFtdiDevice>(_connectedDevices.Values).GetEnumerator();
-            }
+            return GetEnumerator();
         }
 
         #endregion Methods
