@@ -765,3 +765,25 @@ namespace Dorvenix.SchemasLib.Library1_0 {
         }
     }
 }
+
+namespace Dorvenix.SchemasLib.Library1_0 {
+    
+    
+    /// <summary>
+    /// Root element for Library files. The base type LibraryType is declared elsewhere, so this
+    /// class only fixes the element name and namespace used on read and write.
+    /// </summary>
+    [System.Serializable()]
+    [System.Xml.Serialization.XmlRootAttribute(ElementName="Library", Namespace="http://www.sailgps.com/Schemas/Library/1/0", IsNullable=false)]
+    public class Library : LibraryType {
+    }
+    
+    public struct Declarations {
+        
+        /// <summary>
+        /// Must stay identical to the Namespace in the XmlRoot attribute above, or code that picks
+        /// a schema by this constant will not match documents this class writes.
+        /// </summary>
+        public const string SchemaVersion="http://www.sailgps.com/Schemas/Library/1/0";
+    }
+}
