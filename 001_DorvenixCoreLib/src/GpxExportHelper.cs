@@ -24,10 +24,10 @@ namespace Dorvenix.CoreLib
                 for (int i = 0; i < markLegends.Count; i++)
                 {
                     string legend = markLegends[i];
-                    string name1 = markNames[i];
+                    string markName = markNames[i];
                     var point = markPositions[i];
                     writer.WriteWaypoint(Convert.ToDecimal(point.Latitude), Convert.ToDecimal(point.Longitude), 
-                        null, legend, name1);
+                        null, legend, markName);
                 }
             }
 

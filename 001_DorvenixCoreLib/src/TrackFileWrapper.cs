@@ -217,19 +217,19 @@ namespace Dorvenix.CoreLib {
 			if (fileInfo.IsReadOnly) {
 				throw new ApplicationException("Track file is read-only.");
 			}
-			TrackFileWrapper lgf;
+			TrackFileWrapper trackFile;
 			// The read stream is closed before the file is written again. The track is converted
 			// in memory first, so a track that cannot be saved leaves the file as it was.
 			using (var fs = fileInfo.OpenRead()) {
-				lgf = Load(fs);
+				trackFile = Load(fs);
 			}
-			lgf.SailorName = sailorName;
-			lgf.BoatName = boatName;
-			lgf.SailNo = sailNo;
-			lgf.Trackpoints.Name = trackTitle;
+			trackFile.SailorName = sailorName;
+			trackFile.BoatName = boatName;
+			trackFile.SailNo = sailNo;
+			trackFile.Trackpoints.Name = trackTitle;
 
 			var converted = new MemoryStream();
-			lgf.Save(converted);
+			trackFile.Save(converted);
 			File.WriteAllBytes(filename, converted.ToArray());
 		}
 	}

@@ -148,11 +148,9 @@ namespace Dorvenix.DeviceLib
 					if ( conn.FirmwareVersionNo == null )
 						throw new ArgumentException( "Cannot download from an SC-1 if the firmware version is unknown." );
 
-					VersionNo firmware_2_2 = new VersionNo( 2, 2 );
-
 					// SC-1 FTDI devices at firmware 2.2 or below are read log by log, not by time
 					// range. As with Generation1, only the first period applies.
-					if ( cd.DeviceFamily == DeviceFamily.FtdiDevice && cd.DeviceType == DorvenixDeviceType.SC1 && conn.FirmwareVersionNo <= firmware_2_2 )
+					if ( cd.DeviceFamily == DeviceFamily.FtdiDevice && cd.DeviceType == DorvenixDeviceType.SC1 && conn.FirmwareVersionNo <= new VersionNo( 2, 2 ) )
 					{
 						DoGen2TrackpointsDownloadUsingTrackpointLogs( bw, e, cd, conn, localTimePeriodsToDownload[ 0 ] );
 						return;

@@ -26,8 +26,8 @@ namespace Dorvenix.SchemasLib
             xs.XmlResolver = null;
 
             //read and add each schema
-            XmlSchema raceSchema = (XmlSchema)ser.Deserialize(new XmlTextReader(new StringReader(SchemaResources.DorvenixControlCenterFile_xsd)));
-            xs.Add(raceSchema);
+            XmlSchema dorvenixControlCenterFileSchema = (XmlSchema)ser.Deserialize(new XmlTextReader(new StringReader(SchemaResources.DorvenixControlCenterFile_xsd)));
+            xs.Add(dorvenixControlCenterFileSchema);
 
             XmlSchema raceDefinitionSchema = (XmlSchema)ser.Deserialize(new XmlTextReader(new StringReader(SchemaResources.RaceDefinition_xsd)));
             xs.Add(raceDefinitionSchema);
@@ -74,7 +74,6 @@ namespace Dorvenix.SchemasLib
                                                                   "this namespace is not loaded.", doc.DocumentElement.NamespaceURI));
             }
 
-            XmlReaderSettings settings = new XmlReaderSettings();
             // This replaces the document's own schema set.
             doc.Schemas = schemas;
             try

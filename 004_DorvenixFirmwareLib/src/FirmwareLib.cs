@@ -521,7 +521,7 @@ namespace Dorvenix.FirmwareLib {
             if( writeTimeout < 0 ) {
                 throw new ArgumentOutOfRangeException( "writeTimeout" );
             }
-            Writeout = writeTimeout;
+            WriteTimeout = writeTimeout;
 
             if( cycleLength < 0 ) {
                 throw new ArgumentOutOfRangeException( "cycleLength" );
@@ -536,7 +536,7 @@ namespace Dorvenix.FirmwareLib {
         public CommandType AllowedActions { get; private set; }
         public FlashMemory Memory { get; private set; }
         public int ReadTimeout { get; private set; }
-        public int Writeout { get; private set; }
+        public int WriteTimeout { get; private set; }
         public int CycleLength { get; private set; }
         public bool IsOpen { get; private set; }
         public VersionNo FirmwareVersionNo { get; protected set; }
@@ -576,7 +576,7 @@ namespace Dorvenix.FirmwareLib {
             try {
                 ++Debug.IndentLevel;
                 LogService.Trace( string.Format( "Attempting to open serial no. {0}.", SerialNo ) );
-                DeviceHandle = Device.OpenDeviceBySerialNo( SerialNo, ReadTimeout, Writeout );
+                DeviceHandle = Device.OpenDeviceBySerialNo( SerialNo, ReadTimeout, WriteTimeout );
                 IsOpen = true;
                 ReadFirmwareVersionNo();
             }

@@ -36,7 +36,7 @@ namespace Dorvenix.FtdiLib
 
         private const byte XOn = 0x11; // device to start sending again when in XON / XOFF mode
         private const byte XOff = 0x13; // device to stop sending when in XON / XOFF mode
-        private const byte Acklod = 0x06; // acknowledgement sent by device when running
+        private const byte Ack = 0x06; // acknowledgement sent by device when running
         private const int FtDataBits7 = 7;
         private const int FtDataBits8 = 8;
         private const int FtStopBits1 = 0;
@@ -268,9 +268,9 @@ namespace Dorvenix.FtdiLib
         public static bool TestForAcknowledgement(int deviceHandle)
         {
             byte[] response = ReadBytes(deviceHandle, 1);
-            // Only the single byte Acklod (0x06) counts as an acknowledgement; any other byte is
+            // Only the single byte Ack (0x06) counts as an acknowledgement; any other byte is
             // consumed and lost.
-            return response != null && response[0] == Acklod;
+            return response != null && response[0] == Ack;
         }
 
         /// <summary>

@@ -290,9 +290,7 @@ namespace Dorvenix.ControlCenter2
             TimePeriod[] timePeriods = new TimePeriod[logsToDownload.Count];
             for (int i = 0; i < logsToDownload.Count; ++i)
             {
-                DateTime startTimeUTC = logsToDownload[i].StartTime;
-                DateTime endTimeUTC = logsToDownload[i].EndTime;
-                timePeriods[i] = new TimePeriod(startTimeUTC, endTimeUTC, DateTimeKind.Local);
+                timePeriods[i] = new TimePeriod(logsToDownload[i].StartTime, logsToDownload[i].EndTime, DateTimeKind.Local);
             }
             DownloadHelperArgument downloadHelperArgument = DownloadHelperArgument.DownloadTimePeriod(_programState.ConnectedDevice, timePeriods);
             backgroundWorker.RunWorkerAsync(downloadHelperArgument);
