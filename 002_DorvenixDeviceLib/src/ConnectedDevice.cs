@@ -424,7 +424,7 @@ namespace Dorvenix.DeviceLib
         }
 
         /// <summary>
-        /// The set minutes are listed, e.g. Sync1 with Sync5 gives "sync at 1 | 5 min". If no minute
+        /// The set minutes are listed, e.g. SyncAtOneMinute with SyncAtFiveMinutes gives "sync at 1 | 5 min". If no minute
         /// flag is set, the text is "sync at  min".
         /// </summary>
         private string GetStartSequenceString(StartSequence startSequence)

@@ -356,7 +356,7 @@ namespace Dorvenix.ControlCenter2
 
         private void GetEnabledModes(FullDeviceSettings ds)
         {
-            // Rebuilt from Off plus the checked items, so a mode bit with no list item is not
+            // Rebuilt from None plus the checked items, so a mode bit with no list item is not
             // carried over from the device.
             ds.EnabledModes = DeviceMode.None;
 
@@ -425,7 +425,7 @@ namespace Dorvenix.ControlCenter2
 
         private void GetStartSequence(FullDeviceSettings ds)
         {
-            // Rebuilt from Off, so unchecked minute marks clear earlier flags. Indices beyond the
+            // Rebuilt from None, so unchecked minute marks clear earlier flags. Indices beyond the
             // nine known ones fall through the switch and are ignored.
             ds.StartSequence = StartSequence.None;
             for (var i = 0; i < StartSequenceCheckedListBox.Items.Count; i++)

@@ -256,7 +256,7 @@ namespace Dorvenix.ControlCenter2
 
         private void DoGeneration1Download()
         {
-            // Generation 1 (Sc1) downloads everything. The checked list is not consulted.
+            // Generation 1 (S10) downloads everything. The checked list is not consulted.
             DownloadHelperArgument downloadHelperArgument = DownloadHelperArgument.DownloadAll(_programState.ConnectedDevice);
             BackgroundWorker backgroundWorker = new BackgroundWorker
                                                     {WorkerSupportsCancellation = true, WorkerReportsProgress = true};
@@ -491,7 +491,7 @@ namespace Dorvenix.ControlCenter2
                 case DorvenixDeviceType.S10:
                     DoGeneration1Download();
                     // Same ordering rule as the generation 2 branch: this must be
-                    // DownloadTrackpoints before the worker's first progress report is handled.
+                    // ReadingTrackpoints before the worker's first progress report is handled.
                     _programState.ConnectedDevice.CurrentAction = ConnectedDeviceAction.ReadingTrackpoints;
                     break;
                 case DorvenixDeviceType.SC1:
@@ -510,7 +510,7 @@ namespace Dorvenix.ControlCenter2
                             // they cannot be checked.
                             logsToDownload.Add(_programState.ConnectedDevice.TrackpointLogs[trackLogCheckedListBox.CheckedIndices[i]]);
                         }
-                        // Sc1_v2 firmware below 2.3 downloads whole logs. Everything else
+                        // SC1 firmware below 2.3 downloads whole logs. Everything else
                         // downloads by time range. For example, firmware 2.2 goes to
                         // DoGeneration2LogDownload and 2.3 goes to DoGeneration2RangeDownload.
                         if ((_programState.ConnectedDevice.DeviceType == DorvenixDeviceType.SC1)
@@ -526,7 +526,7 @@ namespace Dorvenix.ControlCenter2
                         // because BackgroundWorker raises ProgressChanged and RunWorkerCompleted
                         // through the UI message loop, which cannot run until this handler
                         // returns. OnWorkthreadProgressChanged throws for any action other than
-                        // DownloadTrackpoints or UpdatingFirmware, so this value must be in place
+                        // ReadingTrackpoints or UpdatingFirmware, so this value must be in place
                         // before the first progress report.
                         _programState.ConnectedDevice.CurrentAction = ConnectedDeviceAction.ReadingTrackpoints;
                     }
@@ -561,8 +561,8 @@ namespace Dorvenix.ControlCenter2
         private void OnUpdateDeviceSettingsButtonClick(object sender, EventArgs e)
         {
             Form deviceSettingsForm;
-            // The order of checks picks the settings form. Sc1_v2 needs a non-null FirmwareOption
-            // of Basic or Full, and SpeedPuck needs Generation2. Every other combination throws.
+            // The order of checks picks the settings form. SC1 needs a non-null FirmwareOption
+            // of Basic or Full, and SpeedPuck needs the FtdiDevice family. Every other combination throws.
             if ((_programState.ConnectedDevice != null) &&
                 (_programState.ConnectedDevice.DeviceFamily == DeviceFamily.FtdiDevice) &&
                 (_programState.ConnectedDevice.DeviceType == DorvenixDeviceType.SC1) &&
@@ -616,7 +616,7 @@ namespace Dorvenix.ControlCenter2
                 return;
             }
             // Erasing takes no parameters. The worker reports no progress, so
-            // OnWorkthreadProgressChanged is never reached while Erasing.
+            // OnWorkthreadProgressChanged is never reached while ErasingTrackpoints.
             CommandParameters commandParameters = new CommandParametersNotRequired();
             BackgroundWorker backgroundWorker = new BackgroundWorker
                                                     {WorkerSupportsCancellation = false, WorkerReportsProgress = false};
@@ -723,7 +723,7 @@ namespace Dorvenix.ControlCenter2
             {
                 throw new InvalidOperationException("Sender must be a background worker.");
             }
-            // Only DownloadTrackpoints and UpdatingFirmware may report progress. Any other
+            // Only ReadingTrackpoints and UpdatingFirmware may report progress. Any other
             // CurrentAction, including None, throws, so a new worker with WorkerReportsProgress
             // enabled needs its own case here.
             switch (_programState.ConnectedDevice.CurrentAction)

@@ -80,7 +80,7 @@ namespace Dorvenix.ControlCenter2
         {
             get
             {
-                // Any Generation2 device of the four known types counts, whatever its firmware
+                // Any FtdiDevice of the four known types counts, whatever its firmware
                 // version. Every other type, or no device at all, gives false.
                 return null != ConnectedDevice
                     && DeviceFamily.FtdiDevice == ConnectedDevice.DeviceFamily
@@ -475,7 +475,7 @@ namespace Dorvenix.ControlCenter2
             ConnectedDevice.LogConnectedDeviceParams(_logService);
             _logService.Trace(GetUpdateDeviceSettingsLogString());
 
-            // A log read error still counts as Done, so the device stays usable and only a warning
+            // A log read error still counts as Initialized, so the device stays usable and only a warning
             // about the logs is shown.
             switch (ConnectedDevice.InitializationStatus)
             {
