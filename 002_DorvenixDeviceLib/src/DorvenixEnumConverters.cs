@@ -16,9 +16,9 @@ namespace Dorvenix.DeviceLib
         /// </summary>
         public static StartSequenceSetting ConvertStartSequence (StartSequence ss)
         {
-            // The conversion starts from zero so that an empty StartSequence yields a settings
+            // The conversion starts from None so that an empty StartSequence yields a settings
             // value with no sync points set.
-            StartSequenceSetting result = (StartSequenceSetting)0;
+            StartSequenceSetting result = StartSequenceSetting.None;
 
             // The masked value is compared with the whole flag, not with zero, so this test would
             // still hold if a flag were ever defined with more than one bit.
@@ -63,7 +63,7 @@ namespace Dorvenix.DeviceLib
         public static DeviceModeSetting ConvertDeviceMode (DeviceMode dm)
         {
             // If no modes are set, the result is a settings value with no bits set.
-            DeviceModeSetting result = (DeviceModeSetting)0;
+            DeviceModeSetting result = DeviceModeSetting.None;
 
             if ( (dm & DeviceMode.Compass) == DeviceMode.Compass ) {
                 result |= DeviceModeSetting.Compass;

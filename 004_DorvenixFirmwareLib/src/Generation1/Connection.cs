@@ -50,7 +50,7 @@ namespace Dorvenix.FirmwareLib.Generation1
         internal override void DoSetFirmwareVersionNo()
         {
             // The version is fixed at 1.1 rather than read from the device.
-            FirmwareVersionNo = new VersionNo(1, 1);
+            FirmwareVersionNo = VersionNo.CurrentS10FirmwareVersion;
         }
 
         public override string ToString()

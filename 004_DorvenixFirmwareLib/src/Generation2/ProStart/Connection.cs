@@ -17,7 +17,7 @@ namespace Dorvenix.FirmwareLib.Generation2.ProStart {
     private const int CycleLengthParam = 50;
 
     /// <summary>
-    /// Holds the same set of flags that the constructor passes to the base class.
+    /// The flags the constructor passes to the base class.
     /// </summary>
     private const CommandType AllowedActionsParam =
           CommandType.PowerTest
@@ -34,16 +34,7 @@ namespace Dorvenix.FirmwareLib.Generation2.ProStart {
     public Connection(string serialNo, VersionNo hardwareVersionNo)
       : base (serialNo,
               hardwareVersionNo,
-              CommandType.PowerTest
-                  | CommandType.ReadFirmwareVersionNo
-                  | CommandType.ReadTrackpoints
-                  | CommandType.ReadTrackpointLogs
-                  | CommandType.WriteFirmware
-                  | CommandType.EraseTrackpoints
-                  | CommandType.ReadEeprom
-                  | CommandType.TrackpointCountQuery
-                  | CommandType.UploadTrackpoint
-                  | CommandType.InitializeEeprom,
+              AllowedActionsParam,
               new FlashMemory(FlashMemorySize, FlashMemorySectorSize,
                               FlashMemoryPageSize, FlashMemorySectorEraseDelay),
                               FtdiReadTimeout, FtdiWriteTimeout, CycleLengthParam) { }

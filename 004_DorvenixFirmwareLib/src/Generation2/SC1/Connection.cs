@@ -385,7 +385,7 @@ namespace Dorvenix.FirmwareLib.Generation2.SC1
             {
                 SetFlowControl(false);
                 Dorvenix.FtdiLib.Device.SetRts(DeviceHandle, Dorvenix.FtdiLib.Device.RtsState.High, CycleLength); // Turn RTS (Ready To Send) on.
-                SendCharacter('H'); // Read information command.
+                SendCharacter(FirmwareLib.CommandSignal.LegacyReadUserInformation); // Read information command.
 
                 WaitForDeviceToWrite(FtdiReadTimeout);
 

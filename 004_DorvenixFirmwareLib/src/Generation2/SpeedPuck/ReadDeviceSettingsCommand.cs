@@ -4,7 +4,7 @@ namespace Dorvenix.FirmwareLib.Generation2.SpeedPuck {
 
     internal ReadDeviceSettingsCommand(Connection connection) :
       base(connection, FirmwareLib.CommandSignal.ReadDeviceSettings, CommandExecuteType.ExecuteRecord,
-           false, true, 200, 200) { }
+           false, true, Timeouts.PreExecuteCommandOperation, Timeouts.PostExecuteCommandOperation) { }
 
     /// <summary>
     /// Parsed as the SpeedPuck DeviceSettingsRecord, whose body differs from the SC1 Basic one.

@@ -7,7 +7,7 @@ namespace Dorvenix.FirmwareLib.Generation2.SpeedPuck {
     /// </summary>
     internal WriteDeviceSettingsCommand(Connection connection)
       : base(connection, FirmwareLib.CommandSignal.WriteDeviceSettings, CommandExecuteType.ExecuteRecord,
-             false, true, 200, 2000) { }
+             false, true, Timeouts.PreExecuteCommandOperation, 2000) { }
 
     protected override void DoGetNoResult() {
       throw new System.NotImplementedException();

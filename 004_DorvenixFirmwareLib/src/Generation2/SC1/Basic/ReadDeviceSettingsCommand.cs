@@ -4,7 +4,7 @@ namespace Dorvenix.FirmwareLib.Generation2.SC1.Basic {
 
     internal ReadDeviceSettingsCommand(Connection connection) :
       base(connection, FirmwareLib.CommandSignal.ReadDeviceSettings, CommandExecuteType.ExecuteRecord,
-           false, true, 200, 200) { }
+           false, true, Timeouts.PreExecuteCommandOperation, Timeouts.PostExecuteCommandOperation) { }
 
     /// <summary>
     /// The reply to a settings read is parsed as a DeviceSettingsRecord; this command is only meant

@@ -4,7 +4,7 @@ namespace Dorvenix.FirmwareLib.Generation2.SC1.Basic {
 
     internal WriteDeviceSettingsCommand(Connection connection) : 
       base(connection, FirmwareLib.CommandSignal.WriteDeviceSettings, CommandExecuteType.ExecuteRecord,
-           false, true, 200, 200) { }
+           false, true, Timeouts.PreExecuteCommandOperation, Timeouts.PostExecuteCommandOperation) { }
 
     protected override void DoGetNoResult() {
       throw new System.NotImplementedException();

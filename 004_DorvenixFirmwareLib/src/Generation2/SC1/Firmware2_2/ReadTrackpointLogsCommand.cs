@@ -7,11 +7,9 @@ namespace Dorvenix.FirmwareLib.Generation2.SC1.Firmware2_2
     /// </summary>
     public class ReadTrackpointLogsCommand : CommandWithEcho
     {
-        /// <summary>
-        /// The numbers 200 and 200 are passed to CommandWithEcho as its two timing values.
-        /// </summary>
         internal ReadTrackpointLogsCommand(Connection connection) : base(connection, 
-            FirmwareLib.CommandSignal.ReadTrackpointLogs, CommandExecuteType.ExecuteReader, true, false, 200, 200) { }
+            FirmwareLib.CommandSignal.ReadTrackpointLogs, CommandExecuteType.ExecuteReader, true, false,
+            Timeouts.PreExecuteCommandOperation, Timeouts.PostExecuteCommandOperation) { }
 
         protected override void DoGetNoResult()
         {

@@ -12,7 +12,8 @@ namespace Dorvenix.FirmwareLib.Generation2.SC1.Firmware2_2
         /// Uses a 5000 value instead of 200 because trackpoint data can take longer to arrive.
         /// </summary>
         internal ReadTrackpointsCommand(Connection connection) : base(connection, 
-            FirmwareLib.CommandSignal.ReadTrackpoints, CommandExecuteType.ExecuteReader, true, false, 200, 5000) { }
+            FirmwareLib.CommandSignal.ReadTrackpoints, CommandExecuteType.ExecuteReader, true, false,
+            Timeouts.PreExecuteCommandOperation, 5000) { }
 
         protected override void DoGetNoResult()
         {

@@ -9,7 +9,8 @@ namespace Dorvenix.FirmwareLib.Generation2.SC1.Full
     public class ReadDeviceSettingsCommand : CommandWithEcho
     {
         internal ReadDeviceSettingsCommand(Connection connection) : base(connection, 
-            FirmwareLib.CommandSignal.ReadDeviceSettings, CommandExecuteType.ExecuteRecord, false, true, 200, 200) { }
+            FirmwareLib.CommandSignal.ReadDeviceSettings, CommandExecuteType.ExecuteRecord, false, true,
+            Timeouts.PreExecuteCommandOperation, Timeouts.PostExecuteCommandOperation) { }
 
         protected override Record DoGetRecord()
         {

@@ -9,7 +9,8 @@ namespace Dorvenix.FirmwareLib.Generation2.SC1.Full
     public class WriteDeviceSettingsCommand : CommandWithEcho
     {
         internal WriteDeviceSettingsCommand(Connection connection) : base(connection,
-            FirmwareLib.CommandSignal.WriteDeviceSettings, CommandExecuteType.ExecuteRecord, false, true, 200, 2000) {}
+            FirmwareLib.CommandSignal.WriteDeviceSettings, CommandExecuteType.ExecuteRecord, false, true,
+            Timeouts.PreExecuteCommandOperation, 2000) {}
             
         protected override void DoGetNoResult()
         {
