@@ -663,32 +663,30 @@ namespace Dorvenix.ControlCenter2
         private void OnDefaultButtonClick(object sender, EventArgs e)
         {
             this.declinationNumericUpDown.Value = 0;
-            // Per the index enums: half-hertz logging, knots, one-second damping, Compass after
-            // the start line expires, and Speed after the timer expires.
-            this.loggingRateComboBox.SelectedIndex = 1;
-            this.speedUnitOfMeasurementComboBox.SelectedIndex = 0;
-            this.dampingComboBox.SelectedIndex = 1;
-            this.startlineExpireModeComboBox.SelectedIndex = 1;
-            this.timerExpireModeComboBox.SelectedIndex = 0;
+            this.loggingRateComboBox.SelectedIndex = (int)LoggingRateComboBoxIndex.HalfHz;
+            this.speedUnitOfMeasurementComboBox.SelectedIndex = (int)SpeedUnitOfMeasurementIndex.Knots;
+            this.dampingComboBox.SelectedIndex = (int)DampingOptionIndex.OneSecond;
+            this.startlineExpireModeComboBox.SelectedIndex = (int)StartlineExpireModeComboBoxIndex.Compass;
+            this.timerExpireModeComboBox.SelectedIndex = (int)TimerExpireModeComboBoxIndex.Speedometer;
             this.isBeepEnabledCheckBox.Checked = true;
             // Checks 1:00, 4:00 and 5:00, so per the tooltip the timer starts at 5:00 and syncs at
             // 4:00 and 1:00.
-            this.StartSequenceCheckedListBox.SetItemChecked(0, true);
-            this.StartSequenceCheckedListBox.SetItemChecked(1, false);
-            this.StartSequenceCheckedListBox.SetItemChecked(2, false);
-            this.StartSequenceCheckedListBox.SetItemChecked(3, true);
-            this.StartSequenceCheckedListBox.SetItemChecked(4, true);
-            this.StartSequenceCheckedListBox.SetItemChecked(5, false);
-            this.StartSequenceCheckedListBox.SetItemChecked(6, false);
-            this.StartSequenceCheckedListBox.SetItemChecked(7, false);
-            this.StartSequenceCheckedListBox.SetItemChecked(8, false);
+            this.StartSequenceCheckedListBox.SetItemChecked((int)StartSequenceIndex.SyncAtOneMinute, true);
+            this.StartSequenceCheckedListBox.SetItemChecked((int)StartSequenceIndex.SyncAtTwoMinutes, false);
+            this.StartSequenceCheckedListBox.SetItemChecked((int)StartSequenceIndex.SyncAtThreeMinutes, false);
+            this.StartSequenceCheckedListBox.SetItemChecked((int)StartSequenceIndex.SyncAtFourMinutes, true);
+            this.StartSequenceCheckedListBox.SetItemChecked((int)StartSequenceIndex.SyncAtFiveMinutes, true);
+            this.StartSequenceCheckedListBox.SetItemChecked((int)StartSequenceIndex.SyncAtSixMinutes, false);
+            this.StartSequenceCheckedListBox.SetItemChecked((int)StartSequenceIndex.SyncAtSevenMinutes, false);
+            this.StartSequenceCheckedListBox.SetItemChecked((int)StartSequenceIndex.SyncAtEightMinutes, false);
+            this.StartSequenceCheckedListBox.SetItemChecked((int)StartSequenceIndex.SyncAtNineMinutes, false);
             // All six modes are enabled.
-            this.modeEnableCheckedListBox.SetItemChecked(0, true);
-            this.modeEnableCheckedListBox.SetItemChecked(1, true);
-            this.modeEnableCheckedListBox.SetItemChecked(2, true);
-            this.modeEnableCheckedListBox.SetItemChecked(3, true);
-            this.modeEnableCheckedListBox.SetItemChecked(4, true);
-            this.modeEnableCheckedListBox.SetItemChecked(5, true);
+            this.modeEnableCheckedListBox.SetItemChecked((int)ModeEnableListBoxIndex.Speedometer, true);
+            this.modeEnableCheckedListBox.SetItemChecked((int)ModeEnableListBoxIndex.Compass, true);
+            this.modeEnableCheckedListBox.SetItemChecked((int)ModeEnableListBoxIndex.TacticalCompass, true);
+            this.modeEnableCheckedListBox.SetItemChecked((int)ModeEnableListBoxIndex.VelocityMadeGood, true);
+            this.modeEnableCheckedListBox.SetItemChecked((int)ModeEnableListBoxIndex.Timer, true);
+            this.modeEnableCheckedListBox.SetItemChecked((int)ModeEnableListBoxIndex.StartLine, true);
             // Both locks start disabled. 20 seconds and 2.0 knots lie inside the boxes' 1..100
             // range, so these assignments cannot throw.
             this.timeoutLockEnabledCheckBox.Checked = false;

@@ -701,7 +701,7 @@ namespace Dorvenix.ControlCenter2
                 // The help-link path is chosen by an exact match on the exception's message text.
                 // Any other wording, or any other exception type, falls through to the generic
                 // error handler.
-                if ((e.Error is ConnectionException) && (e.Error.Message == "Get R failed"))
+                if ((e.Error is ConnectionException) && (e.Error.Message == FirmwareLib.Connection.ResponseErrorMessage))
                 {
                     HandleConnectionErrorWithHelpLink("Device was unresponsive. Unable to update firmware.");
                 }
