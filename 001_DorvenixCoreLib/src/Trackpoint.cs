@@ -31,7 +31,7 @@ namespace Dorvenix.CoreLib
             // The file stores UTC, which is converted to local time here so the constructor's
             // check holds.
             return new Trackpoint(DateTimeHelper.ConvertDateTimeToLocal(fileTrackpoint.dateTimeUtc), 
-                new Coordinates(fileTrackpoint.latitude, fileTrackpoint.longitude), fileTrackpoint.speed, (float)fileTrackpoint.heading);
+                new Coordinates(fileTrackpoint.latitude, fileTrackpoint.longitude), fileTrackpoint.speed, fileTrackpoint.heading);
         }
     }
 }

@@ -15,13 +15,13 @@ namespace Dorvenix.DeviceLib
         {
             if( record is TrackpointLogRecord ) {
                 var trackpointLog = record as TrackpointLogRecord;
-                return new TrackpointLog( (int)trackpointLog.LogIndex,
+                return new TrackpointLog( trackpointLog.LogIndex,
                                          trackpointLog.NumTrackpointInLog,
                                          trackpointLog.LogStartTimestamp.ToLocalTime(),
                                          trackpointLog.LogEndTimestamp.ToLocalTime() );
             } else if ( record is Dorvenix.FirmwareLib.Generation2.SC1.Firmware2_2.TrackpointLogRecord ) {
                 var trackpointLog = record as Dorvenix.FirmwareLib.Generation2.SC1.Firmware2_2.TrackpointLogRecord;
-                return new TrackpointLog( (int)trackpointLog.LogIndex,
+                return new TrackpointLog( trackpointLog.LogIndex,
                                          trackpointLog.NumTrackpointInLog,
                                          trackpointLog.LogStartTimestamp.ToLocalTime(),
                                          trackpointLog.LogEndTimestamp.ToLocalTime() );

@@ -127,7 +127,7 @@ namespace Dorvenix.ControlCenter2
             this.declinationNumericUpDown.Value = 0;
             this.speedUnitOfMeasurementComboBox.SelectedIndex = (int)SpeedUnitOfMeasurementIndex.Knots;
             this.speedLockEnabledCheckBox.Checked = false;
-            this.speedLockValueNumericUpDown.Value = (decimal)2.0;
+            this.speedLockValueNumericUpDown.Value = 2.0m;
         }
     }
 }

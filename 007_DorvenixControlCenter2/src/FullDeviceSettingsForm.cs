@@ -692,7 +692,7 @@ namespace Dorvenix.ControlCenter2
             this.timeoutLockEnabledCheckBox.Checked = false;
             this.timeoutLockValueNumericUpDown.Value = 20;
             this.speedLockEnabledCheckBox.Checked = false;
-            this.speedLockValueNumericUpDown.Value = (decimal)2.0;
+            this.speedLockValueNumericUpDown.Value = 2.0m;
         }
 
         #region Windows Forms Designer generated code

@@ -24,7 +24,7 @@ namespace Dorvenix.FirmwareLib.Generation2
         protected override void DoReadRecordBody(FtdiReader reader)
         {
             // The value is read as a signed 32-bit integer.
-            this.numTrackpoints = (int)reader.ReadInt32();
+            this.numTrackpoints = reader.ReadInt32();
         }
 
         protected override void DoWriteRecordBody(FtdiWriter writer)

@@ -37,7 +37,7 @@ namespace Dorvenix.FirmwareLib.Generation2
         protected override void DoWriteRecordBody(FtdiWriter writer)
         {
             writer.Write(this.logIndex);
-            writer.Write((int)this.numTrackpointInLog);
+            writer.Write(this.numTrackpointInLog);
             writer.WriteDateTime(this.logStartTimestamp);
             writer.WriteDateTime(this.logEndTimestamp);
         }

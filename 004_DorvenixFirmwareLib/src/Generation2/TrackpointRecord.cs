@@ -69,9 +69,9 @@ namespace Dorvenix.FirmwareLib.Generation2
             this.Latitude = reader.ReadSingle();
             this.Longitude = reader.ReadSingle();
             // Rounded to 3 decimals, so a raw 12.34567 becomes 12.346.
-            this.Speed = Convert.ToSingle(Math.Round((double)(reader.ReadSingle()), 3));
+            this.Speed = Convert.ToSingle(Math.Round(reader.ReadSingle(), 3));
             // Rounded to 2 decimals, so a raw 90.126 becomes 90.13.
-            this.Heading = Convert.ToSingle(Math.Round((double)(reader.ReadSingle()), 2));
+            this.Heading = Convert.ToSingle(Math.Round(reader.ReadSingle(), 2));
             // The padding is consumed to keep the stream aligned on the next record.
             reader.ReadBytes(EmptyBytesTrailLength);
         }
